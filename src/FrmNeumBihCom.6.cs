@@ -1,0 +1,60 @@
+using Sunny.UI;
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+    public partial class FrmNeumBihCom : FrmWithCallBack
+    {
+        private async void ButtonClearCache_Click(object sender, EventArgs e)
+        {
+            bool handled = ShowAskDialog("...", "...", UIStyle.Orange, false);
+            if (!handled)
+            {
+                return;
+            }
+
+            string firstText = await WebView2Helper.ClearCache(Browser.WebView);
+            if (!string.IsNullOrEmpty(firstText))
+            {
+                UIMessageTip.ShowOk(BaseConfig<ButtonTextConfig>.Current.Successfully, -1, null, null, false);
+                await Browser.NavigateToAsync(firstText);
+            }
+        }
+
+        private async void OnBrowserReady()
+        {
+            try
+            {
+                Invoke(new Action(() =>
+                {
+                    var stateMachine = new DetailStateMachine();
+                    stateMachine.Builder = AsyncVoidMethodBuilder.Create();
+                    stateMachine.Owner = this;
+                    stateMachine.State = -1;
+                    stateMachine.Builder.Start(ref stateMachine);
+                }));
+            }
+            catch (Exception caughtException)
+            {
+                AddLog("..." + caughtException.Message, "...", true);
+            }
+        }
+
+        private async void OnDriverInitiated()
+        {
+            var stepContext = new HtmlScrapeRunner();
+            stepContext.Owner = this;
+            stepContext.Step = 0;
+            try
+            {
+                Invoke(new Action(stepContext.StartHtmlScrape));
+            }
+            catch (Exception caughtException)
+            {
+                AddLog(string.Format("{0}: {1}", stepContext.Step, caughtException.Message), "...", true);
+            }
+        }
+    }
+}
