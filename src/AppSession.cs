@@ -32,6 +32,11 @@ namespace Obsalin
         private int _jmlUpdate;
         private int _jmlIgnored;
         private DateTime _lastUpdate;
+        private ApiResponse<List> _requestRsApi;
+        private int _scrollMaxPage;
+        private bool _akhirSelesai;
+        private DateTime _cekTerakhirAkses;
+        private int[] _leadCounter;
 
         public string Code
         {
@@ -275,6 +280,61 @@ namespace Obsalin
                 _lastUpdate = value;
             }
         }
+        public ApiResponse<List> RequestRsApi
+        {
+            get
+            {
+                return _requestRsApi;
+            }
+            set
+            {
+                _requestRsApi = value;
+            }
+        }
+        public int ScrollMaxPage
+        {
+            get
+            {
+                return _scrollMaxPage;
+            }
+            set
+            {
+                _scrollMaxPage = value;
+            }
+        }
+        public bool AkhirSelesai
+        {
+            get
+            {
+                return _akhirSelesai;
+            }
+            set
+            {
+                _akhirSelesai = value;
+            }
+        }
+        public DateTime Cek_terakhir_akses
+        {
+            get
+            {
+                return _cekTerakhirAkses;
+            }
+            set
+            {
+                _cekTerakhirAkses = value;
+            }
+        }
+        public int[] LeadCounter
+        {
+            get
+            {
+                return _leadCounter;
+            }
+            set
+            {
+                _leadCounter = value;
+            }
+        }
         public AppSession(string code, string name, AppSettings cfg)
         {
             Code = code;
@@ -308,6 +368,9 @@ namespace Obsalin
             // Stamped in UTC, so compare it only with DateTime.UtcNow or other UTC values, never
             // local time.
             LastUpdate = DateTime.UtcNow;
+            // ScrollPages scrolls at most this many times.
+            ScrollMaxPage = 5;
+            LeadCounter = new int[0];
         }
         public void SetData(List<Lead> results, List<Log> logs)
         {

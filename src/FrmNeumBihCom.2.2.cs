@@ -42,7 +42,7 @@ namespace Obsalin
             this.label8 = new Sunny.UI.UILabel();
             this.labelScrollKe = new Sunny.UI.UILabel();
             this.labelBack = new Sunny.UI.UILabel();
-            this.MainContainer = new System.Windows.Forms.SplitContainer();
+            this.MainContainer = new Sunny.UI.UISplitContainer();
             this.label4 = new Sunny.UI.UILabel();
             this.FlPanel = new Sunny.UI.UIFlowLayoutPanel();
             this.label7 = new System.Windows.Forms.Label();
@@ -74,6 +74,37 @@ namespace Obsalin
             this.cb_imageless = new Sunny.UI.UICheckBox();
             this.cb_boost = new Sunny.UI.UICheckBox();
             this.TopSS = new Sunny.UI.UITableLayoutPanel();
+            this.TabProcess = new System.Windows.Forms.TabPage();
+            this.LblCategory = new Sunny.UI.UILabel();
+            this.Category = new Sunny.UI.UIComboBox();
+            this.LblLimitResults = new Sunny.UI.UILabel();
+            this.LimitResults = new Sunny.UI.UITextBox();
+            this.LblData = new Sunny.UI.UILabel();
+            this.LblOptions = new Sunny.UI.UILabel();
+            this.IsDebug = new Sunny.UI.UICheckBox();
+            this.IsLoadImages = new Sunny.UI.UICheckBox();
+            this.LblSaveToList = new Sunny.UI.UILabel();
+            this.SaveToList = new Sunny.UI.UIComboTreeView();
+            this.BtnAddList = new Sunny.UI.UISymbolButton();
+            this.BtnRefreshList = new Sunny.UI.UISymbolButton();
+            this.BtnOtherOptions = new Sunny.UI.UIButton();
+            this.BtnExportToExcel = new Sunny.UI.UIButton();
+            this.Progres = new Sunny.UI.UIProcessBar();
+            this.Waiting = new Sunny.UI.UIProgressIndicator();
+            this.labelselected = new Sunny.UI.UILabel();
+            this.label_hint = new Sunny.UI.UILabel();
+            this.MnActions = new Sunny.UI.UIContextMenuStrip(this.components);
+            this.MnClearCache = new System.Windows.Forms.ToolStripMenuItem();
+            this.MnTest = new System.Windows.Forms.ToolStripMenuItem();
+            this.startProcessingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.resumeProcessingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.MnSetting = new Sunny.UI.UIContextMenuStrip(this.components);
+            this.itemSelect = new System.Windows.Forms.ToolStripMenuItem();
+            this.itemDeselect = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.resetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.resetLogToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.picAKhir)).BeginInit();
             this.scrollableContainer.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.MainContainer)).BeginInit();
@@ -89,7 +120,7 @@ namespace Obsalin
             // 
             // picAKhir
             // 
-            this.picAKhir.Dock = System.Windows.Forms.DockStyle.Top;
+            this.picAKhir.Dock = System.Windows.Forms.DockStyle.Left;
             this.picAKhir.Location = new System.Drawing.Point(0, 0);
             this.picAKhir.Margin = new System.Windows.Forms.Padding(0);
             this.picAKhir.Name = "picAKhir";
@@ -115,7 +146,8 @@ namespace Obsalin
             // Tv_Setting
             // 
             this.Tv_Setting.CheckBoxes = true;
-            this.Tv_Setting.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Tv_Setting.ContextMenuStrip = this.MnSetting;
+            this.Tv_Setting.Dock = System.Windows.Forms.DockStyle.Right;
             this.Tv_Setting.Location = new System.Drawing.Point(827, 0);
             this.Tv_Setting.Name = "Tv_Setting";
             this.Tv_Setting.Size = new System.Drawing.Size(282, 801);
@@ -146,6 +178,7 @@ namespace Obsalin
             this.scrollableContainer.Controls.Add(this.labelBack);
             this.scrollableContainer.Controls.Add(this.MainContainer);
             this.scrollableContainer.Controls.Add(this.label4);
+            this.scrollableContainer.Controls.Add(this.TYsy);
             this.scrollableContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.scrollableContainer.Location = new System.Drawing.Point(131, 0);
             this.scrollableContainer.Name = "scrollableContainer";
@@ -226,6 +259,8 @@ namespace Obsalin
             this.MainContainer.Location = new System.Drawing.Point(4, 429);
             this.MainContainer.Name = "MainContainer";
             this.MainContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.MainContainer.Panel2.Controls.Add(this.Montain);
+            this.MainContainer.Size = new System.Drawing.Size(689, 180);
             // 
             // label4
             // 
@@ -379,6 +414,7 @@ namespace Obsalin
             this.TheTabKii.Alignment = System.Windows.Forms.TabAlignment.Bottom;
             this.TheTabKii.Controls.Add(this.TabLog);
             this.TheTabKii.Controls.Add(this.TabResult);
+            this.TheTabKii.Controls.Add(this.TabProcess);
             this.TheTabKii.Location = new System.Drawing.Point(4, 5);
             this.TheTabKii.Name = "TheTabKii";
             this.TheTabKii.SelectedIndex = 0;
@@ -446,6 +482,7 @@ namespace Obsalin
             // panel4
             // 
             this.panel4.BackColor = System.Drawing.Color.White;
+            this.panel4.Controls.Add(this.label6);
             this.panel4.Controls.Add(this.label15);
             this.panel4.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel4.Location = new System.Drawing.Point(0, 0);
@@ -485,10 +522,12 @@ namespace Obsalin
             this.TYsy.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(243)))), ((int)(((byte)(243)))));
             this.TYsy.Controls.Add(this.TopSS);
             this.TYsy.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.TYsy.Location = new System.Drawing.Point(0, 35);
+            this.TYsy.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.TYsy.Location = new System.Drawing.Point(3, 122);
             this.TYsy.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.TYsy.Name = "TYsy";
-            this.TYsy.Size = new System.Drawing.Size(142, 125);
+            this.TYsy.Size = new System.Drawing.Size(690, 300);
             this.TYsy.TabIndex = 1;
             this.TYsy.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -510,6 +549,7 @@ namespace Obsalin
             this.BtnProses.StyleCustomMode = true;
             this.BtnProses.TabIndex = 31;
             this.BtnProses.Text = "Proses";
+            this.BtnProses.Click += new System.EventHandler(this.BtnProses_Click);
             // 
             // BtnActions
             // 
@@ -530,6 +570,7 @@ namespace Obsalin
             this.BtnActions.StyleCustomMode = true;
             this.BtnActions.TabIndex = 36;
             this.BtnActions.Text = "Actions";
+            this.BtnActions.Click += new System.EventHandler(this.BtnActions_Click);
             // 
             // BtnLanjutkan
             // 
@@ -550,6 +591,7 @@ namespace Obsalin
             this.BtnLanjutkan.StyleCustomMode = true;
             this.BtnLanjutkan.TabIndex = 37;
             this.BtnLanjutkan.Text = "Continue";
+            this.BtnLanjutkan.Click += new System.EventHandler(this.BtnContinue_Click);
             // 
             // canvas1
             // 
@@ -639,6 +681,219 @@ namespace Obsalin
             this.TopSS.Size = new System.Drawing.Size(1009, 685);
             this.TopSS.TabIndex = 0;
             // 
+            // TabProcess
+            // 
+            this.TabProcess.BackColor = System.Drawing.Color.White;
+            this.TabProcess.Controls.Add(this.LblCategory);
+            this.TabProcess.Controls.Add(this.Category);
+            this.TabProcess.Controls.Add(this.LblLimitResults);
+            this.TabProcess.Controls.Add(this.LimitResults);
+            this.TabProcess.Controls.Add(this.LblData);
+            this.TabProcess.Controls.Add(this.LblOptions);
+            this.TabProcess.Controls.Add(this.IsDebug);
+            this.TabProcess.Controls.Add(this.IsLoadImages);
+            this.TabProcess.Controls.Add(this.LblSaveToList);
+            this.TabProcess.Controls.Add(this.SaveToList);
+            this.TabProcess.Controls.Add(this.BtnAddList);
+            this.TabProcess.Controls.Add(this.BtnRefreshList);
+            this.TabProcess.Controls.Add(this.BtnOtherOptions);
+            this.TabProcess.Controls.Add(this.BtnExportToExcel);
+            this.TabProcess.Controls.Add(this.Progres);
+            this.TabProcess.Controls.Add(this.Waiting);
+            this.TabProcess.Controls.Add(this.labelselected);
+            this.TabProcess.Controls.Add(this.label_hint);
+            this.TabProcess.Location = new System.Drawing.Point(0, 0);
+            this.TabProcess.Name = "TabProcess";
+            this.TabProcess.Size = new System.Drawing.Size(598, 393);
+            this.TabProcess.Text = "  Process  ";
+            // 
+            // LblCategory
+            // 
+            this.LblCategory.Location = new System.Drawing.Point(10, 10);
+            this.LblCategory.Name = "LblCategory";
+            this.LblCategory.Size = new System.Drawing.Size(120, 23);
+            this.LblCategory.Text = "Category";
+            // 
+            // Category
+            // 
+            this.Category.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Category.Items.AddRange(new object[] {
+            "All",
+            "Bahan Jadi"});
+            this.Category.Location = new System.Drawing.Point(140, 8);
+            this.Category.Name = "Category";
+            this.Category.Size = new System.Drawing.Size(200, 29);
+            this.Category.SelectedIndexChanged += new System.EventHandler(this.Category_SelectedIndexChanged);
+            // 
+            // LblLimitResults
+            // 
+            this.LblLimitResults.Location = new System.Drawing.Point(10, 45);
+            this.LblLimitResults.Name = "LblLimitResults";
+            this.LblLimitResults.Size = new System.Drawing.Size(120, 23);
+            this.LblLimitResults.Text = "Limit results";
+            // 
+            // LimitResults
+            // 
+            this.LimitResults.Location = new System.Drawing.Point(140, 43);
+            this.LimitResults.Name = "LimitResults";
+            this.LimitResults.Size = new System.Drawing.Size(80, 29);
+            this.LimitResults.Text = "10";
+            this.LimitResults.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LimitResults_KeyDown);
+            this.LimitResults.TextChanged += new System.EventHandler(this.LimitResults_TextChanged);
+            // 
+            // LblData
+            // 
+            this.LblData.Location = new System.Drawing.Point(225, 45);
+            this.LblData.Name = "LblData";
+            this.LblData.Size = new System.Drawing.Size(80, 23);
+            this.LblData.Text = "data";
+            // 
+            // LblOptions
+            // 
+            this.LblOptions.Location = new System.Drawing.Point(10, 80);
+            this.LblOptions.Name = "LblOptions";
+            this.LblOptions.Size = new System.Drawing.Size(120, 23);
+            this.LblOptions.Text = "Options";
+            // 
+            // IsDebug
+            // 
+            this.IsDebug.Location = new System.Drawing.Point(140, 78);
+            this.IsDebug.Name = "IsDebug";
+            this.IsDebug.Size = new System.Drawing.Size(150, 29);
+            this.IsDebug.Text = "Debug";
+            this.IsDebug.CheckedChanged += new System.EventHandler(this.IsDebug_CheckedChanged);
+            // 
+            // IsLoadImages
+            // 
+            this.IsLoadImages.Location = new System.Drawing.Point(300, 78);
+            this.IsLoadImages.Name = "IsLoadImages";
+            this.IsLoadImages.Size = new System.Drawing.Size(150, 29);
+            this.IsLoadImages.Text = "Load images";
+            this.IsLoadImages.CheckedChanged += new System.EventHandler(this.IsLoadImages_CheckedChanged);
+            // 
+            // LblSaveToList
+            // 
+            this.LblSaveToList.Location = new System.Drawing.Point(10, 115);
+            this.LblSaveToList.Name = "LblSaveToList";
+            this.LblSaveToList.Size = new System.Drawing.Size(120, 23);
+            this.LblSaveToList.Text = "Save to list";
+            // 
+            // SaveToList
+            // 
+            this.SaveToList.Location = new System.Drawing.Point(140, 113);
+            this.SaveToList.Name = "SaveToList";
+            this.SaveToList.Size = new System.Drawing.Size(200, 29);
+            // 
+            // BtnAddList
+            // 
+            this.BtnAddList.Location = new System.Drawing.Point(345, 113);
+            this.BtnAddList.Name = "BtnAddList";
+            this.BtnAddList.Size = new System.Drawing.Size(29, 29);
+            this.BtnAddList.Symbol = 61543;
+            this.BtnAddList.Text = "+";
+            this.BtnAddList.Click += new System.EventHandler(this.BtnAddList_Click);
+            // 
+            // BtnRefreshList
+            // 
+            this.BtnRefreshList.Location = new System.Drawing.Point(378, 113);
+            this.BtnRefreshList.Name = "BtnRefreshList";
+            this.BtnRefreshList.Size = new System.Drawing.Size(70, 29);
+            this.BtnRefreshList.Symbol = 61473;
+            this.BtnRefreshList.Text = "Refresh";
+            this.BtnRefreshList.Click += new System.EventHandler(this.BtnRefreshList_Click);
+            // 
+            // BtnOtherOptions
+            // 
+            this.BtnOtherOptions.Location = new System.Drawing.Point(10, 155);
+            this.BtnOtherOptions.Name = "BtnOtherOptions";
+            this.BtnOtherOptions.Size = new System.Drawing.Size(140, 35);
+            this.BtnOtherOptions.Text = "Other options";
+            this.BtnOtherOptions.Click += new System.EventHandler(this.BtnOtherOptions_Click);
+            // 
+            // BtnExportToExcel
+            // 
+            this.BtnExportToExcel.Location = new System.Drawing.Point(160, 155);
+            this.BtnExportToExcel.Name = "BtnExportToExcel";
+            this.BtnExportToExcel.Size = new System.Drawing.Size(140, 35);
+            this.BtnExportToExcel.Text = "Export";
+            this.BtnExportToExcel.Click += new System.EventHandler(this.BtnExportToExcel_Click);
+            // 
+            // Progres
+            // 
+            this.Progres.Location = new System.Drawing.Point(10, 200);
+            this.Progres.Name = "Progres";
+            this.Progres.Size = new System.Drawing.Size(420, 20);
+            this.Progres.Visible = false;
+            // 
+            // Waiting
+            // 
+            this.Waiting.Location = new System.Drawing.Point(440, 195);
+            this.Waiting.Name = "Waiting";
+            this.Waiting.Size = new System.Drawing.Size(30, 30);
+            this.Waiting.Visible = false;
+            // 
+            // labelselected
+            // 
+            this.labelselected.Location = new System.Drawing.Point(10, 230);
+            this.labelselected.Name = "labelselected";
+            this.labelselected.Size = new System.Drawing.Size(400, 23);
+            // 
+            // label_hint
+            // 
+            this.label_hint.Location = new System.Drawing.Point(10, 258);
+            this.label_hint.Name = "label_hint";
+            this.label_hint.Size = new System.Drawing.Size(400, 23);
+            // 
+            // MnActions
+            // 
+            this.MnActions.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.startProcessingToolStripMenuItem,
+            this.resumeProcessingToolStripMenuItem,
+            this.exportToolStripMenuItem,
+            this.MnClearCache,
+            this.MnTest});
+            this.MnActions.Name = "MnActions";
+            this.MnClearCache.Name = "MnClearCache";
+            this.MnClearCache.Text = "Clear cache";
+            this.MnClearCache.Click += new System.EventHandler(this.MnClearCache_Click);
+            this.MnTest.Name = "MnTest";
+            this.MnTest.Text = "Test";
+            this.MnTest.Click += new System.EventHandler(this.MnTest_Click);
+            this.startProcessingToolStripMenuItem.Name = "startProcessingToolStripMenuItem";
+            this.startProcessingToolStripMenuItem.Text = "Start processing";
+            this.startProcessingToolStripMenuItem.Click += new System.EventHandler(this.startProcessingToolStripMenuItem_Click);
+            this.resumeProcessingToolStripMenuItem.Name = "resumeProcessingToolStripMenuItem";
+            this.resumeProcessingToolStripMenuItem.Text = "Resume processing (scroll pages)";
+            this.resumeProcessingToolStripMenuItem.Click += new System.EventHandler(this.resumeProcessingToolStripMenuItem_Click);
+            this.exportToolStripMenuItem.Name = "exportToolStripMenuItem";
+            this.exportToolStripMenuItem.Text = "Export to .xlsx";
+            this.exportToolStripMenuItem.Click += new System.EventHandler(this.exportToolStripMenuItem_Click);
+            // 
+            // MnSetting
+            // 
+            this.MnSetting.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.itemSelect,
+            this.itemDeselect,
+            this.saveToolStripMenuItem,
+            this.resetToolStripMenuItem,
+            this.resetLogToolStripMenuItem});
+            this.MnSetting.Name = "MnSetting";
+            this.itemSelect.Name = "itemSelect";
+            this.itemSelect.Text = "Select all";
+            this.itemSelect.Click += new System.EventHandler(this.itemSelect_Click);
+            this.itemDeselect.Name = "itemDeselect";
+            this.itemDeselect.Text = "Deselect all";
+            this.itemDeselect.Click += new System.EventHandler(this.itemDeselect_Click);
+            this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
+            this.saveToolStripMenuItem.Text = "Save";
+            this.saveToolStripMenuItem.Click += (sender, e) => this.ToolStripMenuItemSimpan();
+            this.resetToolStripMenuItem.Name = "resetToolStripMenuItem";
+            this.resetToolStripMenuItem.Text = "Reset results";
+            this.resetToolStripMenuItem.Click += (sender, e) => this.ToolStripMenuItemReset();
+            this.resetLogToolStripMenuItem.Name = "resetLogToolStripMenuItem";
+            this.resetLogToolStripMenuItem.Text = "Reset log";
+            this.resetLogToolStripMenuItem.Click += (sender, e) => this.ResetLog();
+            // 
             // FrmNeumBihCom
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
@@ -671,5 +926,53 @@ namespace Obsalin
             this.ResumeLayout(false);
         }
         #endregion
+
+        private System.Windows.Forms.PictureBox picAKhir;
+        private System.Windows.Forms.TreeView TvAction;
+        private System.Windows.Forms.TreeView Tv_Setting;
+        private Sunny.UI.UILabel label10;
+        private System.Windows.Forms.Panel scrollableContainer;
+        private Sunny.UI.UILabel LbURL;
+        private Sunny.UI.UITextBox TbURL;
+        private Sunny.UI.UILabel label8;
+        private Sunny.UI.UILabel labelScrollKe;
+        private Sunny.UI.UILabel labelBack;
+        private Sunny.UI.UILabel label4;
+        private Sunny.UI.UIFlowLayoutPanel FlPanel;
+        private System.Windows.Forms.Label label7;
+        private Sunny.UI.UILabel label1;
+        private Sunny.UI.UILabel label12;
+        private Sunny.UI.UILabel label5;
+        private Sunny.UI.UILabel label13;
+        private Sunny.UI.UILabel label15;
+        private Sunny.UI.UILabel label6;
+        private Sunny.UI.UILabel label14;
+        private Sunny.UI.UILabel label19;
+        private Sunny.UI.UITabControl TheTabKii;
+        private System.Windows.Forms.TabPage TabLog;
+        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.Panel panel4;
+        private System.Windows.Forms.Panel Montain;
+        private System.Windows.Forms.TreeView TvTitle;
+        private System.Windows.Forms.DataGridView gridView1;
+        private Sunny.UI.UIPage TYsy;
+        private Sunny.UI.UIButton BtnLanjutkan;
+        private Sunny.UI.UICheckBox canvas1;
+        private Sunny.UI.UICheckBox cb_headless;
+        private Sunny.UI.UICheckBox cb_scrolltoend;
+        private Sunny.UI.UICheckBox cb_imageless;
+        private Sunny.UI.UICheckBox cb_boost;
+        private Sunny.UI.UITableLayoutPanel TopSS;
+        private Sunny.UI.UILabel labelselected;
+        private Sunny.UI.UILabel label_hint;
+        private System.Windows.Forms.ToolStripMenuItem startProcessingToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem resumeProcessingToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportToolStripMenuItem;
+        private Sunny.UI.UIContextMenuStrip MnSetting;
+        private System.Windows.Forms.ToolStripMenuItem itemSelect;
+        private System.Windows.Forms.ToolStripMenuItem itemDeselect;
+        private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem resetToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem resetLogToolStripMenuItem;
     }
 }

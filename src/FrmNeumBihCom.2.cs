@@ -3,12 +3,7 @@ namespace Obsalin
     using AngleSharp.Html.Parser;
     using Microsoft.Web.WebView2.Core;
     using Mapster;
-    using Obsalin.Dtos;
-    using Obsalin.Dtos.Web;
-    using Serenity.Data;
-    using Serenity.Services;
     using Sunny.UI;
-    using Sunny.UI.Win32;
     using System;
     using System.Threading.Tasks;
     using System.Collections.Generic;
@@ -31,7 +26,7 @@ namespace Obsalin
             IsDebug.Text = ability.IsDebug;
             IsLoadImages.Text = ability.IsLoadImages;
             BtnProses.Text = ability.Start;
-            BtnContinue.Text = ability.Continue;
+            BtnLanjutkan.Text = ability.Continue;
             BtnExportToExcel.Text = ability.ExportToExcel;
             BtnOtherOptions.Text = ability.OtherOptions;
             BtnActions.Text = ability.Actions;
@@ -39,7 +34,7 @@ namespace Obsalin
             MnTest.Text = ability.Test;
             TabProcess.Text = ability.Process;
             TabResult.Text = ability.Results;
-            TabLogs.Text = ability.Logs;
+            TabLog.Text = ability.Logs;
             // Log and Result may not exist yet, so they are skipped when absent.
             this.Log?.Translate();
             this.Result?.Translate();
@@ -60,11 +55,11 @@ namespace Obsalin
             // "Continue 3 → 4".
             if ((await this.GetList()).Count < 20)
             {
-                this.BtnContinue.Text = $"Next page {++page}";
+                this.BtnLanjutkan.Text = $"Next page {++page}";
             }
             else
             {
-                this.BtnContinue.Text = $"Continue {page} → {page + 1}";
+                this.BtnLanjutkan.Text = $"Continue {page} → {page + 1}";
             }
         }
 
@@ -101,15 +96,5 @@ namespace Obsalin
             }
             this.Result.SaveChange();
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
     }
 }

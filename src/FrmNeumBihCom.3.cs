@@ -1,5 +1,4 @@
 using Sunny.UI;
-using Serenity.Services;
 using System.Windows.Forms;
 using Z.ExtensionMethods;
 using Obsalin.NzOpen2viewCom;

@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Obsalin.Properties;
 using Obsalin.Shared;
-using Serenity.Services;
 using Sunny.UI;
 using System;
 using System.Collections.Concurrent;
@@ -21,7 +20,6 @@ using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
 using Z.ExtensionMethods;
-using static Obsalin.Pluginsetting;
 using Timer = System.Windows.Forms.Timer;
 using WebView2.DevTools.Dom;
 using AngleSharp.Html.Parser;
@@ -45,7 +43,7 @@ namespace Obsalin
             IsLastSessionNotCompleted = false; 
             if (ShowAskDialog(Module1.SERT("", 1775860501), Sunny.UI.BaseConfig<CT>.Current.SessionNotCompleted.Replace(Module1.SERT("", 254847031), this.ToolName), UIStyle.Orange, true))
             { 
-                BtnContinue.Visible=true; 
+                BtnLanjutkan.Visible=true; 
                 Log.Datas = Session.Logs;
                 Log.AdaPerubahan=true; 
                 Result.Datas= Session.Results;
@@ -55,7 +53,7 @@ namespace Obsalin
                 await Browser.InitDriver("");
                 return;
             }
-            BtnContinue.Visible=false;
+            BtnLanjutkan.Visible=false;
             Session.Page = 1;
             Session.ScrollKe = 1;
             Session.IsProcessing = false;
@@ -293,12 +291,6 @@ namespace Obsalin
         #endregion Menu Setting
 
         #region Proses/Run Application
-        private void BtnProses_Click(object sender, EventArgs e)
-        {
-            if (!TimerWaiting.Enabled)
-                StartProcess();
-        }
-
         private async void BtnLanjutkan_Click(object sender, EventArgs e)
         {
             await SetDataList(true);
@@ -313,7 +305,7 @@ namespace Obsalin
             TimerWaiting.Start();
         }
 
-        private async void TimerWaiting_Tick(object sender, EventArgs e)
+        private async void HideWaitingIndicator()
         {
             // Stop dulu timer biar gak double tick
             TimerWaiting.Stop();
@@ -404,7 +396,9 @@ namespace Obsalin
             Session.ScrollKe = 1;
             Session.IsProcessing = false;
             AddLog(Module1.SERT(""), $"{Sunny.UI.BaseConfig<CT>.Current.EndProcess}", true);
-             BtnActions.Enabled = false;
+            BtnProses.Enabled = true;
+            BtnActions.Enabled = true;
+            BtnLanjutkan.Enabled = true;
         }
         #endregion Start Process and Scroll
 
@@ -412,7 +406,7 @@ namespace Obsalin
         private void startProcessingToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!TimerWaiting.Enabled)
-                StartProcess();
+                StartScrape();
         }
 
         private async void resumeProcessingToolStripMenuItem_Click(object sender, EventArgs e)
@@ -420,6 +414,7 @@ namespace Obsalin
             BtnActions.Enabled = false;
             BtnProses.Enabled=false;
             BtnLanjutkan.Enabled =false; 
+            Session.IsProcessing = true;
 
             Progres.Visible = true;
             await ScrollPages();

@@ -23,7 +23,7 @@ namespace Obsalin
             }
         }
 
-        private async void OnBrowserReady()
+        private async void OnPageReady()
         {
             try
             {
@@ -42,7 +42,7 @@ namespace Obsalin
             }
         }
 
-        private async void OnDriverInitiated()
+        private async void OnScrapeDriverInitiated()
         {
             var stepContext = new HtmlScrapeRunner();
             stepContext.Owner = this;

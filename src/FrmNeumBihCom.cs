@@ -24,7 +24,7 @@ namespace Obsalin
     {
         #region Properties
         public Account Account;
-        public object FrmMenu;
+        public dynamic FrmMenu;
         
         public int ToolId = 1414;
         public string ToolCode = "";
@@ -50,7 +50,6 @@ namespace Obsalin
         #endregion
 
         #region Controls
-        private IContainer components = null;
         private UISplitContainer MainContainer;
         private UITabControl Tab1;
         private TabPage TabProcess;
@@ -311,7 +310,7 @@ namespace Obsalin
             saver.State = -1;
             saver.Builder.Start(ref saver);
         }
-        public System.Threading.Tasks.Task SetDataList(bool CallFromRefresh = false)
+        public System.Threading.Tasks.Task LoadSaveToList(bool CallFromRefresh = false)
         {
             var loader = new DataListLoader();
             loader.Builder = AsyncTaskMethodBuilder.Create();

@@ -2,7 +2,6 @@ using Sunny.UI;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using System;
-using static Obsalin.Pluginsetting;
 using Obsalin.NzOpen2viewCom;
 using Z.ExtensionMethods;
 using Newtonsoft.Json;

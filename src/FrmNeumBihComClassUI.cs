@@ -1,5 +1,4 @@
 using Sunny.UI;
-using static Obsalin.Pluginsetting;
 using System.Diagnostics.Contracts;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;

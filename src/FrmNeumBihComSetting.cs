@@ -168,6 +168,36 @@ namespace Obsalin
             FilterPhoneInitialInfo.Text = finalFilter + Module1.SERT("䱒䱜", 415583356) + ButtonTextConfig.Current.PhoneInitial;
         }
 
+        /// <summary>Shows the session's settings.</summary>
+        public void Render()
+        {
+            SetCfg(Session.Cfg);
+        }
+
+        /// <summary>OK: every field goes back into the session's settings, the reverse of SetCfg.</summary>
+        protected override bool CheckData()
+        {
+            var cfg = Session.Cfg;
+            cfg.Username = Username.Text;
+            cfg.Password = Password.Text == "" ? "" : Password.Text.EncryptRSA(Module1.SERT("3续続", 591902238));
+            cfg.PhoneFormat = PhoneFormat.Text;
+            cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
+            cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
+            cfg.IntervalListMin = ToInt(IntervalListMin, cfg.IntervalListMin);
+            cfg.IntervalListMax = ToInt(IntervalListMax, cfg.IntervalListMax);
+            cfg.IntervalNextPageMin = ToInt(IntervalNextPageMin, cfg.IntervalNextPageMin);
+            cfg.IntervalNextPageMax = ToInt(IntervalNextPageMax, cfg.IntervalNextPageMax);
+            cfg.IntervalDetailMin = ToInt(IntervalDetailMin, cfg.IntervalDetailMin);
+            cfg.IntervalDetailMax = ToInt(IntervalDetailMax, cfg.IntervalDetailMax);
+            cfg.FilterUrls = FilterUrls.Text;
+            return true;
+        }
+
+        private static int ToInt(UITextBox box, int current)
+        {
+            return StringHelper.IsNumber(box.Text) ? Convert.ToInt32(box.Text) : current;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

@@ -1,9 +1,7 @@
-using Serenity.Services;
 using Sunny.UI;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using static Obsalin.Pluginsetting;
 using System;
 using System.Windows.Forms;
 using System.Threading.Tasks;
@@ -51,7 +49,7 @@ namespace Obsalin
         #region Save Session
         // Save Ge Data
         string last_saved = String.Empty;
-        void SaveSession(bool IsStatus = false)
+        void SaveSessionStatus(bool IsStatus = false)
         {
             Session.LastUpdate = DateTime.UtcNow;
             Result.Filters = new Lead();
@@ -305,6 +303,7 @@ namespace Obsalin
         /// <returns></returns>
         void NavigateAndScroll()
         {
+            _ = DoElementWork();
         }
         #endregion Scroll & Navigation Button - Current Mode : Hanya For Testing
 

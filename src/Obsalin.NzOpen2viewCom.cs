@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Diagnostics;
 
 namespace Obsalin
@@ -39,6 +40,24 @@ namespace Obsalin
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _filterUrls;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private Dictionary<string, object> _settingTabs;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _serverUrl;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _authorizationToken;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _grayToken;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private string _postProsesSetelahProsessing;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private int _random;
 
 		public string PhoneFormat
 		{
@@ -184,6 +203,78 @@ namespace Obsalin
 			}
 		}
 
+		public Dictionary<string, object> SettingTabs
+		{
+			get
+			{
+				return this._settingTabs;
+			}
+			set
+			{
+				this._settingTabs = value;
+			}
+		}
+
+		public string ServerUrl
+		{
+			get
+			{
+				return this._serverUrl;
+			}
+			set
+			{
+				this._serverUrl = value;
+			}
+		}
+
+		public string AuthorizationToken
+		{
+			get
+			{
+				return this._authorizationToken;
+			}
+			set
+			{
+				this._authorizationToken = value;
+			}
+		}
+
+		public string GrayToken
+		{
+			get
+			{
+				return this._grayToken;
+			}
+			set
+			{
+				this._grayToken = value;
+			}
+		}
+
+		public string Post_Proses_Setelah_prosessing
+		{
+			get
+			{
+				return this._postProsesSetelahProsessing;
+			}
+			set
+			{
+				this._postProsesSetelahProsessing = value;
+			}
+		}
+
+		public int Random
+		{
+			get
+			{
+				return this._random;
+			}
+			set
+			{
+				this._random = value;
+			}
+		}
+
 		public AppSettings()
 		{
 			this.Username = "";
@@ -198,6 +289,12 @@ namespace Obsalin
 			this.IntervalDetailMin = 1;
 			this.IntervalDetailMax = 5;
 			this.FilterUrls = global::Module1.SERT("", 1976217280);
+			this.SettingTabs = new Dictionary<string, object>();
+			this.ServerUrl = "http://127.0.0.1/";
+			this.AuthorizationToken = "";
+			this.GrayToken = "";
+			this.Post_Proses_Setelah_prosessing = "";
+			this.Random = 1000;
 		}
 	}
 }
