@@ -142,6 +142,7 @@ namespace Obsalin
             treeNode1});
             this.TvAction.Size = new System.Drawing.Size(941, 231);
             this.TvAction.TabIndex = 47;
+            this.TvAction.Visible = false;
             // 
             // Tv_Setting
             // 
@@ -171,6 +172,7 @@ namespace Obsalin
             // scrollableContainer
             // 
             this.scrollableContainer.AutoScroll = true;
+            this.scrollableContainer.AutoScrollMargin = new System.Drawing.Size(0, 90);
             this.scrollableContainer.Controls.Add(this.LbURL);
             this.scrollableContainer.Controls.Add(this.TbURL);
             this.scrollableContainer.Controls.Add(this.label8);
@@ -197,8 +199,7 @@ namespace Obsalin
             // 
             // TbURL
             // 
-            this.TbURL.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
+            this.TbURL.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.TbURL.FillColor = System.Drawing.Color.White;
             this.TbURL.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F);
@@ -253,14 +254,14 @@ namespace Obsalin
             // 
             // MainContainer
             // 
-            this.MainContainer.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
+            this.MainContainer.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.MainContainer.Location = new System.Drawing.Point(4, 429);
+            this.MainContainer.Location = new System.Drawing.Point(4, 425);
             this.MainContainer.Name = "MainContainer";
             this.MainContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.MainContainer.Panel2.Controls.Add(this.Montain);
-            this.MainContainer.Size = new System.Drawing.Size(689, 180);
+            this.MainContainer.Size = new System.Drawing.Size(689, 520);
+            this.MainContainer.SplitterDistance = 100;
             // 
             // label4
             // 
@@ -279,7 +280,7 @@ namespace Obsalin
             this.FlPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.FlPanel.Location = new System.Drawing.Point(0, 30);
             this.FlPanel.Margin = new System.Windows.Forms.Padding(0);
-            this.FlPanel.MinimumSize = new System.Drawing.Size(0, 500);
+            this.FlPanel.MinimumSize = new System.Drawing.Size(0, 100);
             this.FlPanel.Name = "FlPanel";
             this.FlPanel.Size = new System.Drawing.Size(1009, 500);
             this.FlPanel.TabIndex = 0;
@@ -412,6 +413,7 @@ namespace Obsalin
             // TheTabKii
             // 
             this.TheTabKii.Alignment = System.Windows.Forms.TabAlignment.Bottom;
+            this.TheTabKii.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TheTabKii.Controls.Add(this.TabLog);
             this.TheTabKii.Controls.Add(this.TabResult);
             this.TheTabKii.Controls.Add(this.TabProcess);
@@ -673,7 +675,7 @@ namespace Obsalin
             this.TopSS.Margin = new System.Windows.Forms.Padding(0);
             this.TopSS.Name = "TopSS";
             this.TopSS.RowCount = 5;
-            this.TopSS.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.TopSS.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.TopSS.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.TopSS.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.TopSS.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
