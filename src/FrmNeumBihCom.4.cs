@@ -41,7 +41,9 @@ namespace Obsalin
                 return;
 
             IsLastSessionNotCompleted = false; 
-            if (ShowAskDialog(Module1.SERT("", 1775860501), Sunny.UI.BaseConfig<CT>.Current.SessionNotCompleted.Replace(Module1.SERT("", 254847031), this.ToolName), UIStyle.Orange, true))
+            // string.Replace refuses an empty mark, and the tool-name mark can come out empty.
+            var toolNameMark = Module1.SERT("", 254847031);
+            if (ShowAskDialog(Module1.SERT("", 1775860501), toolNameMark == "" ? Sunny.UI.BaseConfig<CT>.Current.SessionNotCompleted : Sunny.UI.BaseConfig<CT>.Current.SessionNotCompleted.Replace(toolNameMark, this.ToolName), UIStyle.Orange, true))
             { 
                 BtnLanjutkan.Visible=true; 
                 Log.Datas = Session.Logs;
