@@ -72,19 +72,35 @@ namespace Tests
             return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
         }
 
-        /// <summary>Answers the next modal dialog: fill it in, then OK (or Cancel).</summary>
+        private static readonly Queue<Action<Form>> Answers = new Queue<Action<Form>>();
+        private static Form Answered;
+
+        /// <summary>Answers the next modal dialog, one step per dialog in the order given: fill it
+        /// in, then OK (or Cancel).</summary>
         public static void Answer(Action<Form> fill = null, bool ok = true)
         {
+            Answers.Enqueue(dialog =>
+            {
+                fill?.Invoke(dialog);
+                (ok ? dialog.AcceptButton : dialog.CancelButton).PerformClick();
+            });
+            if (Answers.Count > 1) return;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != Answered);
                 if (dialog == null) return;
-                timer.Dispose();
-                fill?.Invoke(dialog);
-                (ok ? dialog.AcceptButton : dialog.CancelButton).PerformClick();
+                Answered = dialog;
+                Answers.Dequeue()(dialog);
+                if (Answers.Count == 0) timer.Dispose();
             };
             timer.Start();
+        }
+
+        public static void Wait(System.Threading.Tasks.Task task)
+        {
+            WaitFor(() => task.IsCompleted, 60000);
+            task.GetAwaiter().GetResult();
         }
 
         public static IEnumerable<Control> All(Control root)
