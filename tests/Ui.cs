@@ -75,6 +75,9 @@ namespace Tests
         private static readonly Queue<Action<Form>> Answers = new Queue<Action<Form>>();
         private static Form Answered;
 
+        /// <summary>The answers that no dialog has asked for yet.</summary>
+        public static int Pending => Answers.Count;
+
         /// <summary>Answers the next modal dialog, one step per dialog in the order given: fill it
         /// in, then OK (or Cancel).</summary>
         public static void Answer(Action<Form> fill = null, bool ok = true)
