@@ -154,6 +154,7 @@ namespace Obsalin
             this.Tv_Setting.Size = new System.Drawing.Size(282, 801);
             this.Tv_Setting.TabIndex = 46;
             this.Tv_Setting.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.itemStartProcessing_Click);
+            this.Tv_Setting.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.Tv_Setting_Click);
             // 
             // label10
             // 

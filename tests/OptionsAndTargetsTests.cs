@@ -87,6 +87,13 @@ namespace Tests
             Assert.All(session.Targets, t => Assert.False(t.Selected));
             Ui.Wait(tool.PrepareToInit(session.Targets[0].ExtId));
             Assert.True(session.Targets[0].Selected);
+
+            var tree = Ui.Get<TreeView>(tool, "Tv_Setting");
+            var imageOnly = nodes.Single(n => n.Text == "Image only");
+            Ui.Answer(ok: false);
+            Ui.Call(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(imageOnly, MouseButtons.Left, 1, 0, 0));
+            Assert.Equal(0, Ui.Pending);
+            Assert.Equal(new[] { "Image only" }, nodes.Where(n => n.Checked).Select(n => n.Text));
             tool.Close();
         }
     }

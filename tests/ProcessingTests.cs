@@ -52,7 +52,8 @@ namespace Tests
         [Fact]
         public void A_list_page_gives_its_result_row_and_the_continue_text()
         {
-            var tool = Ui.Open(new FrmMainMenu());
+            var menu = new FrmMainMenu();
+            var tool = Ui.Open(menu);
             var session = Ui.Get<AppSession>(tool, "Session");
             session.Cfg.IntervalListMin = session.Cfg.IntervalListMax = 1;
             session.IsProcessing = true;
@@ -63,8 +64,25 @@ namespace Tests
 
             Assert.Equal(new[] { "Alpha", "Semen", "\ng.png" }, new[] { result.Datas[0].Name, result.Datas[0].Category, result.Datas[0].Title });
             Assert.True(Ui.HasLog(tool, BaseConfig<CT>.Current.ReachedLimitList));
+            Ui.WaitFor(() => menu.Posts.Any(p => p.Name == "SaveToMyObsaLin"));
             tool.ScrollAndNextPage();
             Ui.WaitFor(() => Ui.Get<Button>(tool, "BtnLanjutkan").Text == "Next page 4");
+            tool.Close();
+        }
+
+        [Fact]
+        public void Resume_processing_scrolls_the_pages_and_ends_with_the_buttons_enabled()
+        {
+            var tool = Ui.Open(new FrmMainMenu());
+            var session = Ui.Get<AppSession>(tool, "Session");
+
+            Ui.Get<ToolStripMenuItem>(tool, "resumeProcessingToolStripMenuItem").PerformClick();
+            Ui.WaitFor(() => Ui.HasLog(tool, BaseConfig<CT>.Current.EndProcess));
+
+            var scripts = Ui.Get<WebView2DevToolsContext>(tool, "Driver").QuerySelectorAllAsync("body > script").Result;
+            Assert.Equal(session.ScrollMaxPage + 1, scripts.Length);
+            Assert.False(session.IsProcessing);
+            Assert.All(new[] { "BtnProses", "BtnActions", "BtnLanjutkan" }, name => Assert.True(Ui.Get<Button>(tool, name).Enabled));
             tool.Close();
         }
 
