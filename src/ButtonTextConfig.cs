@@ -63,5 +63,6 @@ namespace Obsalin
         public string LicenceRefused { get; set; } = "Licence refused:";
         public string ListsRefreshed { get; set; } = "Lists refreshed";
         public string NewListName { get; set; } = "Name of the new list";
+        public string CookieConsentRemoved { get; set; } = "Cookie consent removed";
     }
 }

@@ -102,7 +102,7 @@ namespace Obsalin
                 .GetChild(new WebView2.DevTools.Dom.HtmlElement(WebView2.DevTools.Dom.HtmlElementType.Script, ""))
                 .WithValue(Scripts.RemoveCookieConsent)
                 .WithTimeout(10_000));
-            if (IsLog) AddLog("Cookie consent removed", "Info", true);
+            if (IsLog) AddLog(BaseConfig<CT>.Current.CookieConsentRemoved, "Info", true);
         }
 
         private void DeleteAfterProses(string ExtId)
