@@ -50,7 +50,12 @@ namespace Obsalin
         protected void ShowDatas()
         {
             Grid.Rows.Clear();
-            foreach (var data in _datas ?? new List<T>()) Grid.Rows.Add(Columns.Select(c => c.GetValue(data)).ToArray());
+            foreach (var data in _datas ?? new List<T>()) AddRow(data);
+        }
+
+        protected void AddRow(T data)
+        {
+            Grid.Rows.Add(Columns.Select(c => c.GetValue(data)).ToArray());
         }
 
         /// <summary>The column titles are the property names, already in English.</summary>
@@ -71,7 +76,7 @@ namespace Obsalin
             var log = new Log { Date = DateTime.Now, Tool = tool, Category = category, Message = message };
             if (Datas == null) Datas = new List<Log>();
             Datas.Add(log);
-            Grid.Rows.Add(Columns.Select(c => c.GetValue(log)).ToArray());
+            AddRow(log);
             if (addToDebug) App.Debug(message, category);
         }
     }

@@ -69,14 +69,19 @@ namespace Obsalin
 
         public static async Task<string> GetInnerTextAsync(this Microsoft.Web.WebView2.WinForms.WebView2 webView, string selector)
         {
-            var element = await (await webView.CoreWebView2.CreateDevToolsContextAsync()).QuerySelectorAsync(Css(selector));
+            var element = await FindAsync(webView, selector);
             return element == null ? null : await element.GetInnerTextAsync();
         }
 
         public static async Task<string> GetInnerHtmlAsync(this Microsoft.Web.WebView2.WinForms.WebView2 webView, string selector)
         {
-            var element = await (await webView.CoreWebView2.CreateDevToolsContextAsync()).QuerySelectorAsync(Css(selector));
+            var element = await FindAsync(webView, selector);
             return element == null ? null : await element.GetInnerHtmlAsync();
+        }
+
+        private static async Task<HtmlElement> FindAsync(Microsoft.Web.WebView2.WinForms.WebView2 webView, string selector)
+        {
+            return await (await webView.CoreWebView2.CreateDevToolsContextAsync()).QuerySelectorAsync(Css(selector));
         }
 
         public static async Task<double> GetHeightAsync(this Microsoft.Web.WebView2.WinForms.WebView2 webView)
