@@ -257,7 +257,7 @@ namespace Obsalin
             // 
             this.MainContainer.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.MainContainer.Location = new System.Drawing.Point(4, 425);
+            this.MainContainer.Location = new System.Drawing.Point(4, 455);
             this.MainContainer.Name = "MainContainer";
             this.MainContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.MainContainer.Panel2.Controls.Add(this.Montain);
@@ -281,9 +281,8 @@ namespace Obsalin
             this.FlPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.FlPanel.Location = new System.Drawing.Point(0, 30);
             this.FlPanel.Margin = new System.Windows.Forms.Padding(0);
-            this.FlPanel.MinimumSize = new System.Drawing.Size(0, 100);
             this.FlPanel.Name = "FlPanel";
-            this.FlPanel.Size = new System.Drawing.Size(1009, 500);
+            this.FlPanel.Size = new System.Drawing.Size(1009, 100);
             this.FlPanel.TabIndex = 0;
             // 
             // label7
@@ -530,7 +529,7 @@ namespace Obsalin
             this.TYsy.Location = new System.Drawing.Point(3, 122);
             this.TYsy.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.TYsy.Name = "TYsy";
-            this.TYsy.Size = new System.Drawing.Size(690, 300);
+            this.TYsy.Size = new System.Drawing.Size(690, 330);
             this.TYsy.TabIndex = 1;
             this.TYsy.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 

@@ -138,11 +138,11 @@ namespace Obsalin
         private void cb_headless_CheckedChanged(object sender, EventArgs e)
         {
             if (Browser == null) return;
-            Browser.Cfg.IsHeadless = cb_headless.Checked;
-            Browser.Cfg.IsScrollToEnd = cb_scrolltoend.Checked;
-            Browser.Cfg.IsAllowImages = !cb_imageless.Checked;
-            Browser.Cfg.IsBoost = cb_boost.Checked;
-            Browser.Cfg.IsCanvas = canvas1.Checked;
+            if (sender == cb_headless) Browser.Cfg.IsHeadless = cb_headless.Checked;
+            if (sender == cb_scrolltoend) Browser.Cfg.IsScrollToEnd = cb_scrolltoend.Checked;
+            if (sender == cb_imageless) Browser.Cfg.IsAllowImages = !cb_imageless.Checked;
+            if (sender == cb_boost) Browser.Cfg.IsBoost = cb_boost.Checked;
+            if (sender == canvas1) Browser.Cfg.IsCanvas = canvas1.Checked;
         }
 
         /// <summary>One filter URL in the URL panel; its button opens the options.</summary>
