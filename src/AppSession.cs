@@ -280,6 +280,7 @@ namespace Obsalin
                 _lastUpdate = value;
             }
         }
+        [Newtonsoft.Json.JsonIgnore]
         public ApiResponse<List> RequestRsApi
         {
             get

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Obsalin;
@@ -30,6 +31,8 @@ namespace Tests
             Assert.False(Ui.Get<AppSession>(tool, "Session").IsProcessing);
             Assert.False(Ui.HasLog(tool, BaseConfig<CT>.Current.StartProcess));
             Assert.True(Ui.Get<AxBrowser>(tool, "Browser").WebView.IsDisposed);
+            tool.SaveSession();
+            Assert.DoesNotContain("RequestRsApi", File.ReadAllText(Directory.GetFiles(App.PathSessions).Single()));
             tool.Close();
         }
 
