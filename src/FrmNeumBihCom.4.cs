@@ -170,6 +170,7 @@ namespace Obsalin
                     .Replace("\r\n", "\n")       // ubah Windows newline jadi LF
                     .Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
                     .Select(p => p.Trim())       // trim semua
+                    .Where(p => p != "")
                     .ToArray();
 
 
@@ -197,6 +198,7 @@ namespace Obsalin
                     .Replace("\r\n", "\n")       // ubah Windows newline jadi LF
                     .Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
                     .Select(p => p.Trim())       // trim semua
+                    .Where(p => p != "")
                     .ToArray();
 
 
@@ -262,6 +264,7 @@ namespace Obsalin
                     .Replace("\r\n", "\n")       // ubah Windows newline jadi LF
                     .Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
                     .Select(p => p.Trim())       // trim semua
+                    .Where(p => p != "")
                     .ToArray();
 
                 #region Validasi
@@ -636,6 +639,7 @@ namespace Obsalin
             } 
             // Buka lagi akses ubah Tv_setting
             Tv_Setting.NodeMouseClick += Tv_Setting_Click;
+            Tv_Setting.AfterCheck += Tv_Setting_AfterCheck;
         }
 
         private async void itemDeselect_Click(object sender, EventArgs e)
@@ -679,6 +683,7 @@ namespace Obsalin
             }
             // Buka lagi akses ubah Tv_setting
             Tv_Setting.NodeMouseClick += Tv_Setting_Click;
+            Tv_Setting.AfterCheck += Tv_Setting_AfterCheck;
         }
         #endregion Select/Deselect Item Setting
          

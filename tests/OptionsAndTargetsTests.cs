@@ -85,6 +85,8 @@ namespace Tests
 
             Ui.Call(tool, "itemDeselect_Click", tool, EventArgs.Empty);
             Assert.All(session.Targets, t => Assert.False(t.Selected));
+            nodes.Single(n => n.Text == "#2 - http://127.0.0.1/b").Checked = true;
+            Assert.True(session.Targets[1].Selected);
             Ui.Wait(tool.PrepareToInit(session.Targets[0].ExtId));
             Assert.True(session.Targets[0].Selected);
 
