@@ -68,6 +68,7 @@ namespace Obsalin
             Result.Datas = Session.Results;
             Result.AdaPerubahan = true;
             Session.LastUpdate = DateTime.UtcNow;
+            SaveSession();
             timerSaveSetting.Enabled = true;
             await Browser.InitDriver(""); 
         }

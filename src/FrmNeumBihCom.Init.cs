@@ -53,8 +53,17 @@ namespace Obsalin
             timerSaveToDb.Start();
         }
 
+        /// <summary>The saved targets of unchanged filter URLs are kept and shown (and no filter URLs
+        /// shows one blank URL panel); otherwise SetURLFilter builds the targets anew.</summary>
         private void ApplyFilterUrls()
         {
+            var lines = Session.Cfg.FilterUrls.Replace("\r\n", "\n").Split('\n').Select(p => p.Trim()).Where(p => p != "");
+            if (Session.Cfg.FilterUrls == string.Empty || Session.Targets.Count > 0 && Session.Targets.Select(x => x.Url).SequenceEqual(lines))
+            {
+                InitSetting();
+                TampilkanAllUrl();
+                return;
+            }
             SetURLFilter();
         }
 
