@@ -300,6 +300,7 @@ namespace Obsalin
         private async void BtnLanjutkan_Click(object sender, EventArgs e)
         {
             await SetDataList(true);
+            BtnProses.Enabled = BtnActions.Enabled = BtnLanjutkan.Enabled = true;
         }
         #endregion Proses/Run Application
 

@@ -131,5 +131,16 @@ namespace Tests
             Assert.All(new[] { "BtnProses", "BtnActions", "BtnLanjutkan" }, name => Assert.True(Ui.Get<Button>(tool, name).Enabled));
             tool.Close();
         }
+
+        [Fact]
+        public void Continue_with_nothing_to_work_on_leaves_the_buttons_enabled()
+        {
+            var tool = Ui.Open(new FrmMainMenu());
+
+            Ui.Call(tool, "BtnContinue_Click", tool, EventArgs.Empty);
+
+            Assert.All(new[] { "BtnProses", "BtnActions", "BtnLanjutkan" }, name => Assert.True(Ui.Get<Button>(tool, name).Enabled));
+            tool.Close();
+        }
     }
 }
