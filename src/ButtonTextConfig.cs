@@ -31,6 +31,7 @@ namespace Obsalin
         public string Password { get; set; } = "Password";
         public string IsSaveOnlyHasPhone { get; set; } = "Save only results that have a phone";
         public string Interval { get; set; } = "Interval";
+        public string GetList { get; set; } = "Get list";
         public string GetDetail { get; set; } = "Get detail";
         public string NextPage { get; set; } = "Next page";
         public string Seconds { get; set; } = "seconds";

@@ -89,7 +89,7 @@ namespace Obsalin
                     )
                     : (
                         images != null 
-                        ? $"{await images.GetInnerTextAsync()}\n{await images.GetAttributeAsync("src")}" 
+                        ? $"{await r.GetInnerTextAsync()}\n{await images.GetAttributeAsync("src")}" 
                         : (await r.GetInnerTextAsync()).HtmlDecode().Trim()
                     );
                 i++;

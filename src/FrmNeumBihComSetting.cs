@@ -124,7 +124,7 @@ namespace Obsalin
             LblOptions.Text = Trans.Options;
             IsSaveOnlyHasPhone.Text = Trans.IsSaveOnlyHasPhone;
             LblInterval.Text = Trans.Interval;
-            LblIntervalList.Text = Trans.GetDetail;
+            LblIntervalList.Text = Trans.GetList;
             LblIntervalNextPage.Text = Trans.NextPage;
             LblIntervalDetail.Text = Trans.GetDetail;
             LblSecond1.Text = Trans.Seconds;

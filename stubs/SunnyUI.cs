@@ -145,11 +145,6 @@ namespace Sunny.UI
                     Items.Add(node);
                 }
 
-                if (selectedNode != null && selected < 0)
-                {
-                    selected = Items.Add(selectedNode);
-                }
-
                 SelectedIndex = selected;
             }
             finally

@@ -65,7 +65,7 @@ namespace Tests
             Ui.Get<AxBrowser>(tool, "Browser").NavigateToAsync(Ui.Page("list.html", ListPage("Alpha", "Beta", "<a class=\"btn\" href=\"#\"><img src=\"g.png\">Gamma</a>")));
             Ui.WaitFor(() => result.Datas.Count == 1 && result.Datas[0].Name != null);
 
-            Assert.Equal(new[] { "Alpha", "Semen", "\ng.png" }, new[] { result.Datas[0].Name, result.Datas[0].Category, result.Datas[0].Title });
+            Assert.Equal(new[] { "Alpha", "Semen", "Gamma\ng.png" }, new[] { result.Datas[0].Name, result.Datas[0].Category, result.Datas[0].Title });
             Assert.True(Ui.HasLog(tool, BaseConfig<CT>.Current.ReachedLimitList));
             Ui.WaitFor(() => menu.Posts.Any(p => p.Name == "SaveToMyObsaLin"));
             tool.ScrollAndNextPage();
