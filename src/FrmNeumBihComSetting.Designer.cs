@@ -103,6 +103,7 @@ namespace Obsalin
             // 
             this.FilterUrls.Dock = System.Windows.Forms.DockStyle.Fill;
             this.FilterUrls.Multiline = true;
+            this.FilterUrls.AcceptsReturn = true;
             this.FilterUrls.Name = "FilterUrls";
             this.FilterUrls.ShowScrollBar = true;
             // 
