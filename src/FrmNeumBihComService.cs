@@ -42,6 +42,7 @@ namespace Obsalin
                 if (Total <= 0) { return; }
 
                 var ExtId = String.Empty;
+                var ExtIds = new List<string>();
 
                 while (IsSelesai == false) // looping untuk Result dari webview sampai selesai yang end di jika i == Total
                 {
@@ -58,11 +59,12 @@ namespace Obsalin
                     {
                         if (Session.Targets.Count > 0)
                         {
-                            LeadTarget? lead = Session.Targets.Where(p => p.Selected == true).FirstOrDefault();
+                            LeadTarget? lead = Session.Targets.Where(p => p.Selected == true).ElementAtOrDefault(i);
 
                             if (lead != null)
                             {
                                 ExtId = lead.ExtId;
+                                ExtIds.Add(ExtId);
 
                                 #region Ready to InitialData()
                                 await RemoveCookieConsentPage(false);
@@ -89,6 +91,7 @@ namespace Obsalin
                     }
                     #endregion Result
 
+                    i++;
                     if(i >= Total)
                     {
 
@@ -99,8 +102,6 @@ namespace Obsalin
                         AddLog($"", $"_Proses[{i}/{Total}]_ ", true);
                         AddLog($"", $"Total[{Total}]_ ", true);
                     }
-
-                    i++;
                 }
                 Session.Cek_terakhir_akses = DateTime.Now;
                 #region Settingan Post_Proses_Setelah_prosessing
@@ -115,13 +116,13 @@ namespace Obsalin
                 else if (Session.Cfg.Post_Proses_Setelah_prosessing == Module1.SERT("グゖゐグゐゑゐォクオゔ"))
                 {
                     ExtId.Sweet();
-                    DeleteAfterProses(ExtId);
+                    ExtIds.ForEach(DeleteAfterProses);
                     ExtId = string.Empty;
                 }
                 else if (Session.Cfg.Post_Proses_Setelah_prosessing == Module1.SERT("グォォグゎゑゐォクオゔ"))
                 {
                     ExtId.Sweet();
-                    ArchiveAfterProses(ExtId);
+                    ExtIds.ForEach(ArchiveAfterProses);
                     ExtId = string.Empty;
                 }
 

@@ -111,7 +111,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Continue_with_two_selected_targets_posts_the_results_and_enables_the_buttons()
+        public void Continue_with_two_selected_targets_posts_the_results_deletes_the_targets_and_enables_the_buttons()
         {
             var menu = new FrmMainMenu();
             var tool = Ui.Open(menu);
@@ -120,11 +120,14 @@ namespace Tests
             Ui.Wait(tool.SetURLFilter());
             Ui.Call(tool, "itemSelect_Click", tool, EventArgs.Empty);
             Ui.Get<AxBrowser>(tool, "Browser").UrlLandingPage = session.Cfg.FilterUrls;
+            session.Cfg.Post_Proses_Setelah_prosessing = Module1.SERT("グゖゐグゐゑゐォクオゔ");
 
             Ui.Wait(tool.SetData(false));
 
-            Assert.Equal(3, menu.Posts.Count(p => p.Name == "AddResult"));
+            Assert.Equal(2, menu.Posts.Count(p => p.Name == "AddResult"));
+            Assert.Empty(session.Targets);
             Assert.True(Ui.HasLog(tool, "Total[2]"));
+            Assert.Single(Ui.Get<AxLog>(tool, "Log").Datas, l => l.Category == "_Proses[2/2]_ ");
             Assert.True(Ui.HasLog(tool, BaseConfig<CT>.Current.EndProcessDueNoData));
             var scripts = Ui.Get<WebView2DevToolsContext>(tool, "Driver").QuerySelectorAllAsync("body > script").Result;
             Assert.Contains(scripts, s => s.GetInnerTextAsync().Result == Obsalin.NzOpen2viewCom.Scripts.ProSCtched);
