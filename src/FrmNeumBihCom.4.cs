@@ -84,7 +84,7 @@ namespace Obsalin
                     // Cek apakah node memiliki person sebagai Tag
                     if (e.Node.Tag is System.Collections.Generic.Dictionary<string, object> PluginSetting)
                     {
-                        if (PluginSetting.FirstOrDefault(x => x.Key == "Is_Select_Pin_Image") is KeyValuePair<string, object > ImageOnly)
+                        if (PluginSetting.FirstOrDefault(x => x.Key == "Is_Select_Pin_Image") is KeyValuePair<string, object > { Key: not null } ImageOnly)
                         {
                             IsSelectPinImage = (bool)PluginSetting["Is_Select_Pin_Image"];
                             if (IsSelectPinImage == true)
@@ -107,7 +107,7 @@ namespace Obsalin
 
                                         if (Session.Targets.FirstOrDefault(x => Equals(x.Id, PluginSetting["Id"])) is LeadTarget _LeadTarget)
                                         {
-                                            _LeadTarget.Selected = false;
+                                            _LeadTarget.Selected = true;
                                         }
                                     }
                                 }
@@ -373,7 +373,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                await Driver?.DisposeAsync();
+                if (Driver != null) await Driver.DisposeAsync();
                 this.MessageErrorX(ex.Head());
             }
         }

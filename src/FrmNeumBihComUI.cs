@@ -5,6 +5,7 @@ using System.Linq;
 using System;
 using System.Windows.Forms;
 using System.Threading.Tasks;
+using Z.ExtensionMethods;
 using static Obsalin.NzOpen2viewCom.Scripts;
 
 namespace Obsalin
@@ -171,7 +172,7 @@ namespace Obsalin
                 processSettingTabs(Session.Cfg.SettingTabs);
 
             }
-            catch { }
+            catch (Exception ex) { this.MessageErrorX(ex.Head()); }
             finally
             {
                 Tv_Setting.AfterCheck += Tv_Setting_AfterCheck;
@@ -188,13 +189,13 @@ namespace Obsalin
                 var clickeditemname = n.Name;
 
                 // Tag from Ge Item Setting
-                Dictionary<object, object> tagSettings = Session.Cfg.SettingTabs[clickeditemname] as Dictionary<object, object> ?? new();
+                Dictionary<object, object> tagSettings = Session.Cfg.SettingTabs.GetValueOrDefault(clickeditemname) as Dictionary<object, object> ?? new();
                 if (n.Checked)
                 {
                     if (tagSettings != null)
                     {
                         // Ambil internalName dari tag
-                        if (tagSettings.FirstOrDefault(x => x.Key == ("internalName")) is KeyValuePair<object, object> internalNameFind)
+                        if (tagSettings.FirstOrDefault(x => x.Key == ("internalName")) is KeyValuePair<object, object> { Value: not null } internalNameFind)
                         {
                             string internalName = internalNameFind.Value.ToString();
 
@@ -214,7 +215,7 @@ namespace Obsalin
                     if (tagSettings != null)
                     {
                         // Ambil internalName dari tag
-                        if (tagSettings.FirstOrDefault(x => x.Key == ("internalName")) is KeyValuePair<object, object> internalNameFind)
+                        if (tagSettings.FirstOrDefault(x => x.Key == ("internalName")) is KeyValuePair<object, object> { Value: not null } internalNameFind)
                         {
                             string internalName = internalNameFind.Value.ToString();
 
@@ -261,7 +262,6 @@ namespace Obsalin
 
             // Scroll Otomatis
             ScrollAuto();
-            ClikChangePageActived = true;
 
             void ScrollAuto()
             {
@@ -281,6 +281,7 @@ namespace Obsalin
 
                         // Autoscroll on completion
                         this.Invoke(methodInvoker);
+                        ClikChangePageActived = true;
                     }
                 });
             }

@@ -96,6 +96,14 @@ namespace Tests
             Ui.Call(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(imageOnly, MouseButtons.Left, 1, 0, 0));
             Assert.Equal(0, Ui.Pending);
             Assert.Equal(new[] { "Image only" }, nodes.Where(n => n.Checked).Select(n => n.Text));
+
+            // A node with no settings entry and no pin-image key is checked and clicked like any other.
+            var plain = tree.Nodes.Add("plain", "Plain");
+            plain.Tag = new System.Collections.Generic.Dictionary<string, object> { ["Id"] = "plain" };
+            plain.Checked = true;
+            Ui.Answer(ok: false);
+            Ui.Call(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(plain, MouseButtons.Left, 1, 0, 0));
+            Assert.Equal(0, Ui.Pending);
             tool.Close();
         }
     }
