@@ -120,12 +120,12 @@ namespace Obsalin
                     elementIndex = 20;
                     if (depth >= 3)
                     {
-                        Session.Page += 1;
-                        Session.ScrollKe = 1;
                         elementIndex = 21;
 
                         if (match != null)
                         {
+                            Session.Page += 1;
+                            Session.ScrollKe = 1;
                             elementIndex = 22;
                             int startIndex = new RandomGenerator().RandomNumber(Session.Cfg.IntervalNextPageMin, Session.Cfg.IntervalNextPageMax);
                             ShowWaiting(startIndex);

@@ -206,7 +206,7 @@ namespace Obsalin
             this.TbURL.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F);
             this.TbURL.Location = new System.Drawing.Point(3, 19);
             this.TbURL.Maximum = 999999D;
-            this.TbURL.MaxLength = 5;
+            this.TbURL.MaxLength = 32767;
             this.TbURL.MinimumSize = new System.Drawing.Size(1, 16);
             this.TbURL.Multiline = true;
             this.TbURL.Name = "TbURL";
