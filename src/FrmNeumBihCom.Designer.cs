@@ -54,26 +54,26 @@ namespace Obsalin
             this.label6 = new Sunny.UI.UILabel();
             this.label14 = new Sunny.UI.UILabel();
             this.label19 = new Sunny.UI.UILabel();
-            this.TheTabKii = new Sunny.UI.UITabControl();
+            this.Tab1 = new Sunny.UI.UITabControl();
             this.TabLog = new System.Windows.Forms.TabPage();
             this.Log = new Obsalin.AxLog();
             this.panel5 = new System.Windows.Forms.Panel();
             this.TabResult = new System.Windows.Forms.TabPage();
             this.Result = new Obsalin.AxScrape();
             this.panel4 = new System.Windows.Forms.Panel();
-            this.Montain = new System.Windows.Forms.Panel();
+            this.TabsPanel = new System.Windows.Forms.Panel();
             this.TvTitle = new System.Windows.Forms.TreeView();
             this.gridView1 = new System.Windows.Forms.DataGridView();
-            this.TYsy = new Sunny.UI.UIPage();
+            this.TopPage = new Sunny.UI.UIPage();
             this.BtnProses = new Sunny.UI.UIButton();
             this.BtnActions = new Sunny.UI.UIButton();
             this.BtnLanjutkan = new Sunny.UI.UIButton();
-            this.canvas1 = new Sunny.UI.UICheckBox();
+            this.cb_canvas = new Sunny.UI.UICheckBox();
             this.cb_headless = new Sunny.UI.UICheckBox();
             this.cb_scrolltoend = new Sunny.UI.UICheckBox();
             this.cb_imageless = new Sunny.UI.UICheckBox();
             this.cb_boost = new Sunny.UI.UICheckBox();
-            this.TopSS = new Sunny.UI.UITableLayoutPanel();
+            this.TopLayout = new Sunny.UI.UITableLayoutPanel();
             this.TabProcess = new System.Windows.Forms.TabPage();
             this.LblCategory = new Sunny.UI.UILabel();
             this.Category = new Sunny.UI.UIComboBox();
@@ -108,14 +108,14 @@ namespace Obsalin
             ((System.ComponentModel.ISupportInitialize)(this.picAKhir)).BeginInit();
             this.scrollableContainer.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.MainContainer)).BeginInit();
-            this.TheTabKii.SuspendLayout();
+            this.Tab1.SuspendLayout();
             this.TabLog.SuspendLayout();
             this.panel5.SuspendLayout();
             this.TabResult.SuspendLayout();
             this.panel4.SuspendLayout();
-            this.Montain.SuspendLayout();
-            this.TYsy.SuspendLayout();
-            this.TopSS.SuspendLayout();
+            this.TabsPanel.SuspendLayout();
+            this.TopPage.SuspendLayout();
+            this.TopLayout.SuspendLayout();
             this.SuspendLayout();
             // 
             // picAKhir
@@ -181,7 +181,7 @@ namespace Obsalin
             this.scrollableContainer.Controls.Add(this.labelBack);
             this.scrollableContainer.Controls.Add(this.MainContainer);
             this.scrollableContainer.Controls.Add(this.label4);
-            this.scrollableContainer.Controls.Add(this.TYsy);
+            this.scrollableContainer.Controls.Add(this.TopPage);
             this.scrollableContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.scrollableContainer.Location = new System.Drawing.Point(131, 0);
             this.scrollableContainer.Name = "scrollableContainer";
@@ -260,7 +260,7 @@ namespace Obsalin
             this.MainContainer.Location = new System.Drawing.Point(4, 455);
             this.MainContainer.Name = "MainContainer";
             this.MainContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.MainContainer.Panel2.Controls.Add(this.Montain);
+            this.MainContainer.Panel2.Controls.Add(this.TabsPanel);
             this.MainContainer.Size = new System.Drawing.Size(689, 520);
             this.MainContainer.SplitterDistance = 100;
             // 
@@ -277,7 +277,7 @@ namespace Obsalin
             // FlPanel
             // 
             this.FlPanel.BackColor = System.Drawing.Color.Transparent;
-            this.TopSS.SetColumnSpan(this.FlPanel, 5);
+            this.TopLayout.SetColumnSpan(this.FlPanel, 5);
             this.FlPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.FlPanel.Location = new System.Drawing.Point(0, 30);
             this.FlPanel.Margin = new System.Windows.Forms.Padding(0);
@@ -410,20 +410,20 @@ namespace Obsalin
             this.label19.TabIndex = 55;
             this.label19.Text = "URLS Filter";
             // 
-            // TheTabKii
+            // Tab1
             // 
-            this.TheTabKii.Alignment = System.Windows.Forms.TabAlignment.Bottom;
-            this.TheTabKii.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TheTabKii.Controls.Add(this.TabLog);
-            this.TheTabKii.Controls.Add(this.TabResult);
-            this.TheTabKii.Controls.Add(this.TabProcess);
-            this.TheTabKii.Location = new System.Drawing.Point(4, 5);
-            this.TheTabKii.Name = "TheTabKii";
-            this.TheTabKii.SelectedIndex = 0;
-            this.TheTabKii.Size = new System.Drawing.Size(598, 419);
-            this.TheTabKii.TabIndex = 0;
-            this.TheTabKii.TabUnSelectedForeColor = System.Drawing.Color.Black;
-            this.TheTabKii.Text = "uiTabControl2";
+            this.Tab1.Alignment = System.Windows.Forms.TabAlignment.Bottom;
+            this.Tab1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Tab1.Controls.Add(this.TabLog);
+            this.Tab1.Controls.Add(this.TabResult);
+            this.Tab1.Controls.Add(this.TabProcess);
+            this.Tab1.Location = new System.Drawing.Point(4, 5);
+            this.Tab1.Name = "Tab1";
+            this.Tab1.SelectedIndex = 0;
+            this.Tab1.Size = new System.Drawing.Size(598, 419);
+            this.Tab1.TabIndex = 0;
+            this.Tab1.TabUnSelectedForeColor = System.Drawing.Color.Black;
+            this.Tab1.Text = "uiTabControl2";
             // 
             // TabLog
             // 
@@ -492,14 +492,14 @@ namespace Obsalin
             this.panel4.Size = new System.Drawing.Size(598, 30);
             this.panel4.TabIndex = 1;
             // 
-            // Montain
+            // TabsPanel
             // 
-            this.Montain.Controls.Add(this.TheTabKii);
-            this.Montain.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Montain.Location = new System.Drawing.Point(0, 0);
-            this.Montain.Name = "Montain";
-            this.Montain.Size = new System.Drawing.Size(607, 429);
-            this.Montain.TabIndex = 0;
+            this.TabsPanel.Controls.Add(this.Tab1);
+            this.TabsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TabsPanel.Location = new System.Drawing.Point(0, 0);
+            this.TabsPanel.Name = "TabsPanel";
+            this.TabsPanel.Size = new System.Drawing.Size(607, 429);
+            this.TabsPanel.TabIndex = 0;
             // 
             // TvTitle
             // 
@@ -519,19 +519,19 @@ namespace Obsalin
             this.gridView1.Size = new System.Drawing.Size(240, 150);
             this.gridView1.TabIndex = 0;
             // 
-            // TYsy
+            // TopPage
             // 
-            this.TYsy.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(243)))), ((int)(((byte)(243)))));
-            this.TYsy.Controls.Add(this.TopSS);
-            this.TYsy.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.TYsy.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.TopPage.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(243)))), ((int)(((byte)(243)))));
+            this.TopPage.Controls.Add(this.TopLayout);
+            this.TopPage.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.TopPage.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.TYsy.Location = new System.Drawing.Point(3, 122);
-            this.TYsy.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.TYsy.Name = "TYsy";
-            this.TYsy.Size = new System.Drawing.Size(690, 330);
-            this.TYsy.TabIndex = 1;
-            this.TYsy.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.TopPage.Location = new System.Drawing.Point(3, 122);
+            this.TopPage.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.TopPage.Name = "TopPage";
+            this.TopPage.Size = new System.Drawing.Size(690, 330);
+            this.TopPage.TabIndex = 1;
+            this.TopPage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // BtnProses
             // 
@@ -595,16 +595,16 @@ namespace Obsalin
             this.BtnLanjutkan.Text = "Continue";
             this.BtnLanjutkan.Click += new System.EventHandler(this.BtnContinue_Click);
             // 
-            // canvas1
+            // cb_canvas
             // 
-            this.canvas1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.canvas1.Location = new System.Drawing.Point(0, 160);
-            this.canvas1.Margin = new System.Windows.Forms.Padding(0);
-            this.canvas1.Name = "canvas1";
-            this.canvas1.Size = new System.Drawing.Size(1009, 29);
-            this.canvas1.TabIndex = 39;
-            this.canvas1.Text = "canvas";
-            this.canvas1.CheckedChanged += new System.EventHandler(this.cb_headless_CheckedChanged);
+            this.cb_canvas.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.cb_canvas.Location = new System.Drawing.Point(0, 160);
+            this.cb_canvas.Margin = new System.Windows.Forms.Padding(0);
+            this.cb_canvas.Name = "cb_canvas";
+            this.cb_canvas.Size = new System.Drawing.Size(1009, 29);
+            this.cb_canvas.TabIndex = 39;
+            this.cb_canvas.Text = "canvas";
+            this.cb_canvas.CheckedChanged += new System.EventHandler(this.cb_headless_CheckedChanged);
             // 
             // cb_headless
             // 
@@ -653,35 +653,35 @@ namespace Obsalin
             this.cb_boost.Text = "Boost";
             this.cb_boost.CheckedChanged += new System.EventHandler(this.cb_headless_CheckedChanged);
             // 
-            // TopSS
+            // TopLayout
             // 
-            this.TopSS.ColumnCount = 5;
-            this.TopSS.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.TopSS.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
-            this.TopSS.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
-            this.TopSS.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
-            this.TopSS.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
-            this.TopSS.Controls.Add(this.FlPanel, 0, 1);
-            this.TopSS.Controls.Add(this.cb_boost, 0, 4);
-            this.TopSS.Controls.Add(this.cb_imageless, 0, 3);
-            this.TopSS.Controls.Add(this.cb_headless, 0, 2);
-            this.TopSS.Controls.Add(this.BtnProses, 0, 0);
-            this.TopSS.Controls.Add(this.BtnLanjutkan, 4, 0);
-            this.TopSS.Controls.Add(this.BtnActions, 3, 0);
-            this.TopSS.Controls.Add(this.cb_scrolltoend, 0, 1);
-            this.TopSS.Controls.Add(this.canvas1, 0, 2);
-            this.TopSS.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TopSS.Location = new System.Drawing.Point(0, 0);
-            this.TopSS.Margin = new System.Windows.Forms.Padding(0);
-            this.TopSS.Name = "TopSS";
-            this.TopSS.RowCount = 5;
-            this.TopSS.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.TopSS.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.TopSS.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.TopSS.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.TopSS.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.TopSS.Size = new System.Drawing.Size(1009, 685);
-            this.TopSS.TabIndex = 0;
+            this.TopLayout.ColumnCount = 5;
+            this.TopLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.TopLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.TopLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.TopLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.TopLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.TopLayout.Controls.Add(this.FlPanel, 0, 1);
+            this.TopLayout.Controls.Add(this.cb_boost, 0, 4);
+            this.TopLayout.Controls.Add(this.cb_imageless, 0, 3);
+            this.TopLayout.Controls.Add(this.cb_headless, 0, 2);
+            this.TopLayout.Controls.Add(this.BtnProses, 0, 0);
+            this.TopLayout.Controls.Add(this.BtnLanjutkan, 4, 0);
+            this.TopLayout.Controls.Add(this.BtnActions, 3, 0);
+            this.TopLayout.Controls.Add(this.cb_scrolltoend, 0, 1);
+            this.TopLayout.Controls.Add(this.cb_canvas, 0, 2);
+            this.TopLayout.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TopLayout.Location = new System.Drawing.Point(0, 0);
+            this.TopLayout.Margin = new System.Windows.Forms.Padding(0);
+            this.TopLayout.Name = "TopLayout";
+            this.TopLayout.RowCount = 5;
+            this.TopLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.TopLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.TopLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.TopLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.TopLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.TopLayout.Size = new System.Drawing.Size(1009, 685);
+            this.TopLayout.TabIndex = 0;
             // 
             // TabProcess
             // 
@@ -915,16 +915,16 @@ namespace Obsalin
             this.scrollableContainer.ResumeLayout(false);
             this.scrollableContainer.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.MainContainer)).EndInit();
-            this.TheTabKii.ResumeLayout(false);
+            this.Tab1.ResumeLayout(false);
             this.TabLog.ResumeLayout(false);
             this.panel5.ResumeLayout(false);
             this.panel5.PerformLayout();
             this.TabResult.ResumeLayout(false);
             this.panel4.ResumeLayout(false);
             this.panel4.PerformLayout();
-            this.Montain.ResumeLayout(false);
-            this.TYsy.ResumeLayout(false);
-            this.TopSS.ResumeLayout(false);
+            this.TabsPanel.ResumeLayout(false);
+            this.TopPage.ResumeLayout(false);
+            this.TopLayout.ResumeLayout(false);
             this.ResumeLayout(false);
         }
         #endregion
@@ -950,21 +950,20 @@ namespace Obsalin
         private Sunny.UI.UILabel label6;
         private Sunny.UI.UILabel label14;
         private Sunny.UI.UILabel label19;
-        private Sunny.UI.UITabControl TheTabKii;
         private System.Windows.Forms.TabPage TabLog;
         private System.Windows.Forms.Panel panel5;
         private System.Windows.Forms.Panel panel4;
-        private System.Windows.Forms.Panel Montain;
+        private System.Windows.Forms.Panel TabsPanel;
         private System.Windows.Forms.TreeView TvTitle;
         private System.Windows.Forms.DataGridView gridView1;
-        private Sunny.UI.UIPage TYsy;
+        private Sunny.UI.UIPage TopPage;
         private Sunny.UI.UIButton BtnLanjutkan;
-        private Sunny.UI.UICheckBox canvas1;
+        private Sunny.UI.UICheckBox cb_canvas;
         private Sunny.UI.UICheckBox cb_headless;
         private Sunny.UI.UICheckBox cb_scrolltoend;
         private Sunny.UI.UICheckBox cb_imageless;
         private Sunny.UI.UICheckBox cb_boost;
-        private Sunny.UI.UITableLayoutPanel TopSS;
+        private Sunny.UI.UITableLayoutPanel TopLayout;
         private Sunny.UI.UILabel labelselected;
         private Sunny.UI.UILabel label_hint;
         private System.Windows.Forms.ToolStripMenuItem startProcessingToolStripMenuItem;

@@ -151,7 +151,7 @@ namespace Obsalin
             if (sender == cb_scrolltoend) Browser.Cfg.IsScrollToEnd = cb_scrolltoend.Checked;
             if (sender == cb_imageless) Browser.Cfg.IsAllowImages = !cb_imageless.Checked;
             if (sender == cb_boost) Browser.Cfg.IsBoost = cb_boost.Checked;
-            if (sender == canvas1) Browser.Cfg.IsCanvas = canvas1.Checked;
+            if (sender == cb_canvas) Browser.Cfg.IsCanvas = cb_canvas.Checked;
         }
 
         /// <summary>One filter URL in the URL panel; its button opens the options.</summary>
