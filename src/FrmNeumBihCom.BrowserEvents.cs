@@ -9,17 +9,16 @@ namespace Obsalin
     {
         private async void ButtonClearCache_Click(object sender, EventArgs e)
         {
-            bool handled = ShowAskDialog("...", "...", UIStyle.Orange, false);
-            if (!handled)
+            if (!ShowAskDialog("...", "...", UIStyle.Orange, false))
             {
                 return;
             }
 
-            string firstText = await WebView2Helper.ClearCache(Browser.WebView);
-            if (!string.IsNullOrEmpty(firstText))
+            string url = await WebView2Helper.ClearCache(Browser.WebView);
+            if (!string.IsNullOrEmpty(url))
             {
                 UIMessageTip.ShowOk(BaseConfig<ButtonTextConfig>.Current.Successfully, -1, null, null, false);
-                await Browser.NavigateToAsync(firstText);
+                await Browser.NavigateToAsync(url);
             }
         }
 

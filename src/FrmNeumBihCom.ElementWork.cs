@@ -67,9 +67,6 @@ namespace Obsalin
                     {
                         await parent.ScrollIntoViewIfNeededAsync();
                     }
-
-                    current = null;
-                    parent = null;
                 }
 
                 elementIndex = 13;
@@ -146,9 +143,6 @@ namespace Obsalin
                             AddLog(BaseConfig<CT>.Current.LinkNextPageNotFound, Module1.SERT("샾샙샑샘", 400605367), true);
                         }
                     }
-
-                    candidate = null;
-                    match = null;
                 }
                 else
                 {
@@ -159,12 +153,10 @@ namespace Obsalin
 
                 elementIndex = 25;
                 if (Session.IsStopScroll == false) ScrollAndNextPage();
-                elements = null;
             }
             catch (Exception e)
             {
-                Exception caughtException = e;
-                AddLog(string.Format(Module1.SERT("", 1923058498), elementIndex, caughtException.Message), Module1.SERT("㏠㏗㏗㏊㏗", 1038758821), true);
+                AddLog(string.Format(Module1.SERT("", 1923058498), elementIndex, e.Message), Module1.SERT("㏠㏗㏗㏊㏗", 1038758821), true);
                 StopScrape();
             }
         }

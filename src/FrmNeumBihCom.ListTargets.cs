@@ -54,8 +54,7 @@ namespace Obsalin
                     }
                     step = 6;
                     string textValue = "";
-                    string text2 = LstStr[ij];
-                    AngleSharp.Html.Dom.IHtmlDocument ad = Parser.ParseDocument(text2);
+                    AngleSharp.Html.Dom.IHtmlDocument ad = Parser.ParseDocument(LstStr[ij]);
                     ij++;
                     step = 7;
                     AngleSharp.Dom.IHtmlCollection<AngleSharp.Dom.IElement> a3 = ad.GetElementsByTagName("骂".SERT(1955044067));
@@ -67,8 +66,7 @@ namespace Obsalin
                         global::WebView2.DevTools.Dom.Element b = await tmp.QuerySelectorAsync("᮰ᯪ".SERT(1384586200));
                         if (b != null)
                         {
-                            string text3 = await WebView2Helper.GetText(b, "");
-                            textValue = text3;
+                            textValue = await WebView2Helper.GetText(b, "");
                         }
                         step = 10;
                         if (!string.IsNullOrEmpty(textValue))

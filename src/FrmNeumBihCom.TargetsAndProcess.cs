@@ -155,10 +155,8 @@ namespace Obsalin
                     SetupBrowser(); 
                     await Browser.InitBrowser();
                 }
-                new_filter_urls=null;
             }
             setting.Dispose(); 
-            filter_urls = null;  
         }
         public async Task TampilkanAllUrl()
         {

@@ -84,7 +84,7 @@ namespace Obsalin
         public FrmNeumBihCom(Account account, object frmMenu)
         {
             InitializeComponent();
-            InitForm(account, (dynamic)frmMenu);
+            InitForm(account, frmMenu);
         }
         private void BtnProses_Click(object sender, EventArgs e)
         {
@@ -262,10 +262,8 @@ namespace Obsalin
                 cfg.IsAllowImages = IsLoadImages.Checked;
                 cfg.DeleteFolderBeforeStart = false;
                 cfg.IsDebug = IsDebug.Checked;
-                
-                ObsalinBrowserConfig wcf = cfg;
 
-                Browser = new AxBrowser(wcf);
+                Browser = new AxBrowser(cfg);
                 _step = 2;
 
                 Browser.BrowserInitiated += new Action(OnBrowserInitiated);
@@ -334,7 +332,7 @@ namespace Obsalin
         } 
         public void Stop()
         {
-            Session.IsProcessing = (4 <= 1);
+            Session.IsProcessing = false;
             if (Log != null) Log.Stop();
             if (Result != null) Result.Stop();
             if (Driver != null) Driver.DisposeAsync();

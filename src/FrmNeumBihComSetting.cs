@@ -139,8 +139,7 @@ namespace Obsalin
 
         public void SetFilterPhoneInitial()
         {
-            string msg = "";
-            var finalFilter = Module1.SERT(msg, 190949932);
+            var finalFilter = Module1.SERT("", 190949932);
 
             try
             {

@@ -265,7 +265,7 @@ namespace Obsalin
 
             void ScrollAuto()
             {
-                var ClikChangePage_is_ = Task.Run(() =>
+                Task.Run(() =>
                 {
                     Millisecond = Session.Cfg.Random;
 
