@@ -220,7 +220,7 @@ namespace Obsalin
             public void StartHtmlScrape()
             {
                 Step = 1;
-                Owner.GetInfoExtest();
+                Owner.GetTargetsFromList();
                 Step = 2;
             }
         }

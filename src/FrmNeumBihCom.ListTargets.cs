@@ -9,7 +9,7 @@ namespace Obsalin
 {
     public partial class FrmNeumBihCom : FrmWithCallBack
     {
-        private async Task<List<HtmlElement>> GetInfoExtest()
+        private async Task<List<HtmlElement>> GetTargetsFromList()
         {
             List<HtmlElement> lst = new List<HtmlElement>();
             int step = 0;
@@ -21,19 +21,19 @@ namespace Obsalin
                 await Task.Delay(5500);
                 step = 2;
                 await WebView2Helper.WaitElementsSafe(Driver, "ႾႾტჴჲქჸჾჿ\u10CAბჵჰქჰႼყჸჴღႬႶჳჾჩႶ\u10CCႾჰუქჸჲჽჴ".SERT(1341264017), true, 30000);
-                HtmlElement[] lst1 = await WebView2Helper.WaitElementsSafe(Driver, "".SERT(229041780), true, 30000);
-                if (lst1.Length > 0)
+                HtmlElement[] found = await WebView2Helper.WaitElementsSafe(Driver, "".SERT(229041780), true, 30000);
+                if (found.Length > 0)
                 {
                     int scrollIndex = 0;
-                    foreach (HtmlElement elss in lst1)
+                    foreach (HtmlElement element in found)
                     {
-                        await lst1[scrollIndex].ScrollIntoViewIfNeededAsync();
+                        await found[scrollIndex].ScrollIntoViewIfNeededAsync();
                         scrollIndex += 1;
-                        string text = await elss.GetOuterHtmlAsync();
+                        string text = await element.GetOuterHtmlAsync();
                         if (!string.IsNullOrEmpty(text))
                         {
                             LstStr.Add(text);
-                            lst.Add(elss);
+                            lst.Add(element);
                         }
                     }
                 }
@@ -44,8 +44,8 @@ namespace Obsalin
                     return lst;
                 }
                 step = 4;
-                int ij = 0;
-                foreach (HtmlElement tmp in lst)
+                int index = 0;
+                foreach (HtmlElement element in lst)
                 {
                     step = 5;
                     if (Session.Targets.Count >= Session.TargetLimit)
@@ -54,19 +54,19 @@ namespace Obsalin
                     }
                     step = 6;
                     string textValue = "";
-                    AngleSharp.Html.Dom.IHtmlDocument ad = Parser.ParseDocument(LstStr[ij]);
-                    ij++;
+                    AngleSharp.Html.Dom.IHtmlDocument document = Parser.ParseDocument(LstStr[index]);
+                    index++;
                     step = 7;
-                    AngleSharp.Dom.IHtmlCollection<AngleSharp.Dom.IElement> a3 = ad.GetElementsByTagName("骂".SERT(1955044067));
-                    if (a3.Length > 0)
+                    AngleSharp.Dom.IHtmlCollection<AngleSharp.Dom.IElement> links = document.GetElementsByTagName("骂".SERT(1955044067));
+                    if (links.Length > 0)
                     {
                         step = 8;
-                        string extId = UrlUtama + a3[0].GetAttribute("홓홉홞홝".SERT(826529339));
+                        string extId = UrlUtama + links[0].GetAttribute("홓홉홞홝".SERT(826529339));
                         step = 9;
-                        global::WebView2.DevTools.Dom.Element b = await tmp.QuerySelectorAsync("᮰ᯪ".SERT(1384586200));
-                        if (b != null)
+                        global::WebView2.DevTools.Dom.Element titleElement = await element.QuerySelectorAsync("᮰ᯪ".SERT(1384586200));
+                        if (titleElement != null)
                         {
-                            textValue = await WebView2Helper.GetText(b, "");
+                            textValue = await WebView2Helper.GetText(titleElement, "");
                         }
                         step = 10;
                         if (!string.IsNullOrEmpty(textValue))
