@@ -28,7 +28,7 @@ namespace Obsalin
             {
                 Invoke(new Action(() =>
                 {
-                    var stateMachine = new DetailStateMachine();
+                    var stateMachine = new ElementWorkHandler();
                     stateMachine.Builder = AsyncVoidMethodBuilder.Create();
                     stateMachine.Owner = this;
                     stateMachine.State = -1;
@@ -43,16 +43,16 @@ namespace Obsalin
 
         private async void OnScrapeDriverInitiated()
         {
-            var stepContext = new HtmlScrapeRunner();
-            stepContext.Owner = this;
-            stepContext.Step = 0;
+            var runner = new HtmlScrapeRunner();
+            runner.Owner = this;
+            runner.Step = 0;
             try
             {
-                Invoke(new Action(stepContext.StartHtmlScrape));
+                Invoke(new Action(runner.StartHtmlScrape));
             }
             catch (Exception caughtException)
             {
-                AddLog(string.Format("{0}: {1}", stepContext.Step, caughtException.Message), "...", true);
+                AddLog(string.Format("{0}: {1}", runner.Step, caughtException.Message), "...", true);
             }
         }
     }

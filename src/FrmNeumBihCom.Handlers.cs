@@ -112,7 +112,7 @@ namespace Obsalin
             }
         }
 
-        private sealed class DataListLoadStateMachine : FormStateMachine
+        private sealed class RefreshListHandler : FormStateMachine
         {
             public object sender;
             public EventArgs e;
@@ -136,14 +136,14 @@ namespace Obsalin
         }
 
         /// <summary>Clear cache from the Actions menu.</summary>
-        private sealed class EventHandlerStateMachine : FormStateMachine
+        private sealed class ClearCacheHandler : FormStateMachine
         {
             public object sender;
-            public EventArgs Args;
+            public EventArgs e;
 
             protected override Task Run()
             {
-                Owner.ButtonClearCache_Click(sender, Args);
+                Owner.ButtonClearCache_Click(sender, e);
                 return Task.CompletedTask;
             }
         }
@@ -173,7 +173,7 @@ namespace Obsalin
         }
 
         /// <summary>Starts the browser when the host calls Start.</summary>
-        private sealed class BrowserLoopStateMachine : FormStateMachine
+        private sealed class StartBrowserHandler : FormStateMachine
         {
             protected override Task Run()
             {
@@ -203,7 +203,7 @@ namespace Obsalin
             }
         }
 
-        private sealed class DetailStateMachine : FormStateMachine
+        private sealed class ElementWorkHandler : FormStateMachine
         {
             protected override Task Run()
             {
@@ -243,7 +243,7 @@ namespace Obsalin
         }
 
         /// <summary>Writes the session under App.PathSessions, then posts its logs and results.</summary>
-        private sealed class SavePluginSettingsFlow : FormStateMachine
+        private sealed class SaveSessionFlow : FormStateMachine
         {
             public bool SaveData;
 

@@ -17,24 +17,24 @@ namespace Obsalin
 
         public void TranslateForm()
         {
-            var ability = ButtonTextConfig.Current;
-            LblCategory.Text = ability.Category;
-            LblLimitResults.Text = ability.LimitResults;
-            LblData.Text = ability.Data;
-            LblSaveToList.Text = ability.SaveToList;
-            LblOptions.Text = ability.Options;
-            IsDebug.Text = ability.IsDebug;
-            IsLoadImages.Text = ability.IsLoadImages;
-            BtnProses.Text = ability.Start;
-            BtnLanjutkan.Text = ability.Continue;
-            BtnExportToExcel.Text = ability.ExportToExcel;
-            BtnOtherOptions.Text = ability.OtherOptions;
-            BtnActions.Text = ability.Actions;
-            MnClearCache.Text = ability.ClearCache;
-            MnTest.Text = ability.Test;
-            TabProcess.Text = ability.Process;
-            TabResult.Text = ability.Results;
-            TabLog.Text = ability.Logs;
+            var Trans = ButtonTextConfig.Current;
+            LblCategory.Text = Trans.Category;
+            LblLimitResults.Text = Trans.LimitResults;
+            LblData.Text = Trans.Data;
+            LblSaveToList.Text = Trans.SaveToList;
+            LblOptions.Text = Trans.Options;
+            IsDebug.Text = Trans.IsDebug;
+            IsLoadImages.Text = Trans.IsLoadImages;
+            BtnProses.Text = Trans.Start;
+            BtnLanjutkan.Text = Trans.Continue;
+            BtnExportToExcel.Text = Trans.ExportToExcel;
+            BtnOtherOptions.Text = Trans.OtherOptions;
+            BtnActions.Text = Trans.Actions;
+            MnClearCache.Text = Trans.ClearCache;
+            MnTest.Text = Trans.Test;
+            TabProcess.Text = Trans.Process;
+            TabResult.Text = Trans.Results;
+            TabLog.Text = Trans.Logs;
             // Log and Result may not exist yet, so they are skipped when absent.
             this.Log?.Translate();
             this.Result?.Translate();

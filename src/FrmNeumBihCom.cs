@@ -107,7 +107,7 @@ namespace Obsalin
         }
         private void BtnRefreshList_Click(object sender, EventArgs e)
         {
-            var loader = new DataListLoadStateMachine();
+            var loader = new RefreshListHandler();
             loader.Builder = AsyncVoidMethodBuilder.Create();
             loader.Owner = this;
             loader.sender = sender;
@@ -135,11 +135,11 @@ namespace Obsalin
         }
         private void MnClearCache_Click(object sender, EventArgs e)
         {
-            var handler = new EventHandlerStateMachine();
+            var handler = new ClearCacheHandler();
             handler.Builder = AsyncVoidMethodBuilder.Create();
             handler.Owner = this;
             handler.sender = sender;
-            handler.Args = e;
+            handler.e = e;
             handler.State = -1;
             handler.Builder.Start(ref handler);
         }
@@ -293,7 +293,7 @@ namespace Obsalin
         }
         public void SaveSession(bool SaveData = false)
         {
-            var flow = new SavePluginSettingsFlow();
+            var flow = new SaveSessionFlow();
             flow.Builder = AsyncVoidMethodBuilder.Create();
             flow.Owner = this;
             flow.SaveData = SaveData;
@@ -324,7 +324,7 @@ namespace Obsalin
         }
         public void Start()
         {
-            var loop = new BrowserLoopStateMachine();
+            var loop = new StartBrowserHandler();
             loop.Builder = AsyncVoidMethodBuilder.Create();
             loop.Owner = this;
             loop.State = -1;

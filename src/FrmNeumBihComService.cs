@@ -80,7 +80,7 @@ namespace Obsalin
                                     await Driver.Execute(
                                         new WebView2.DevTools.Dom.HtmlElement(WebView2.DevTools.Dom.HtmlElementType.Body)
                                             .GetChild(new WebView2.DevTools.Dom.HtmlElement(WebView2.DevTools.Dom.HtmlElementType.Script, ""))
-                                            .WithValue(Obsalin.NzOpen2viewCom.Scripts.ProSCtched).WithCallback(ProSCtchedCallback)
+                                            .WithValue(Obsalin.NzOpen2viewCom.Scripts.GetData).WithCallback(GetDataCallback)
                                             .WithTimeout(180_000));
                                     IsEnd = true;
                                     await SaveResult();
@@ -139,7 +139,7 @@ namespace Obsalin
         #endregion Ambil Setting
          
         #region CallBack
-        public void ProSCtchedCallback()
+        public void GetDataCallback()
         {
             this.Callback(body =>
             {

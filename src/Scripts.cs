@@ -4,7 +4,7 @@ namespace Obsalin.NzOpen2viewCom
     public static class Scripts
     {
         /// <summary>Posts the page's title, address and entry count back to the tool.</summary>
-        public static readonly string ProSCtched =
+        public static readonly string GetData =
             "window.chrome.webview.postMessage(JSON.stringify({ title: document.title, url: location.href," +
             " count: String(document.querySelectorAll('#list-container-bahan > div').length) }));";
 

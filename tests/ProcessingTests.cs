@@ -130,7 +130,7 @@ namespace Tests
             Assert.Single(Ui.Get<AxLog>(tool, "Log").Datas, l => l.Category == "_Proses[2/2]_ ");
             Assert.True(Ui.HasLog(tool, BaseConfig<CT>.Current.EndProcessDueNoData));
             var scripts = Ui.Get<WebView2DevToolsContext>(tool, "Driver").QuerySelectorAllAsync("body > script").Result;
-            Assert.Contains(scripts, s => s.GetInnerTextAsync().Result == Obsalin.NzOpen2viewCom.Scripts.ProSCtched);
+            Assert.Contains(scripts, s => s.GetInnerTextAsync().Result == Obsalin.NzOpen2viewCom.Scripts.GetData);
             Assert.All(new[] { "BtnProses", "BtnActions", "BtnLanjutkan" }, name => Assert.True(Ui.Get<Button>(tool, name).Enabled));
             tool.Close();
         }
