@@ -54,7 +54,6 @@ namespace Obsalin
         private UITabControl Tab1;
         private TabPage TabProcess;
         private TabPage TabResult;
-        private TabPage TabLogs;
         private UIButton BtnProses;
         private UICheckBox IsLoadImages;
         private UIButton BtnExportToExcel;
@@ -70,7 +69,6 @@ namespace Obsalin
         private Timer TimerWaiting;
         private UIComboBox Category;
         private UILabel LblCategory;
-        private UIButton BtnContinue;
         private UILabel LblSaveToList;
         private UIComboTreeView SaveToList;
         private UISymbolButton BtnAddList;
