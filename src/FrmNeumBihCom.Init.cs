@@ -57,7 +57,7 @@ namespace Obsalin
         /// shows one blank URL panel); otherwise SetURLFilter builds the targets anew.</summary>
         private void ApplyFilterUrls()
         {
-            var lines = Session.Cfg.FilterUrls.Replace("\r\n", "\n").Split('\n').Select(p => p.Trim()).Where(p => p != "");
+            var lines = FilterUrlLines();
             if (Session.Cfg.FilterUrls == string.Empty || Session.Targets.Count > 0 && Session.Targets.Select(x => x.Url).SequenceEqual(lines))
             {
                 InitSetting();
@@ -65,6 +65,17 @@ namespace Obsalin
                 return;
             }
             SetURLFilter();
+        }
+
+        /// <summary>The filter URLs, one a line, trimmed, blank lines left out.</summary>
+        private string[] FilterUrlLines()
+        {
+            return Session.Cfg.FilterUrls
+                .Replace("\r\n", "\n")       // ubah Windows newline jadi LF
+                .Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(p => p.Trim())       // trim semua
+                .Where(p => p != "")
+                .ToArray();
         }
 
         /// <summary>The filter URLs' targets as setting tabs, after the tabs of settings.json.</summary>

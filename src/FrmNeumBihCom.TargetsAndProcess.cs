@@ -165,12 +165,7 @@ namespace Obsalin
             if (Session.Cfg.FilterUrls != "" )
             {
 
-                string[] lines = Session.Cfg.FilterUrls
-                    .Replace("\r\n", "\n")       // ubah Windows newline jadi LF
-                    .Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
-                    .Select(p => p.Trim())       // trim semua
-                    .Where(p => p != "")
-                    .ToArray();
+                string[] lines = FilterUrlLines();
 
 
                 foreach (var temp in lines)
@@ -193,12 +188,7 @@ namespace Obsalin
             if (Session.Cfg.FilterUrls != string.Empty)
             {
                 // Ubah menjadi Array List
-                string[] lines = Session.Cfg.FilterUrls
-                    .Replace("\r\n", "\n")       // ubah Windows newline jadi LF
-                    .Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
-                    .Select(p => p.Trim())       // trim semua
-                    .Where(p => p != "")
-                    .ToArray();
+                string[] lines = FilterUrlLines();
 
 
                 Session.Targets.Clear();
@@ -259,12 +249,7 @@ namespace Obsalin
             if (Session.Cfg.FilterUrls != string.Empty)
             {
                 // Ubah menjadi Array List
-                string[] lines = Session.Cfg.FilterUrls
-                    .Replace("\r\n", "\n")       // ubah Windows newline jadi LF
-                    .Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
-                    .Select(p => p.Trim())       // trim semua
-                    .Where(p => p != "")
-                    .ToArray();
+                string[] lines = FilterUrlLines();
 
                 #region Validasi
 
